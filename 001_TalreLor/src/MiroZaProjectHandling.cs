@@ -1,0 +1,1461 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace TalreLor
+{
+    [Serializable()]
+    public class MiroZaProjectHandling
+    {
+        private ArrayList projectobjects;
+        private SortedDictionary<string, MiroZaTaktischesElement> tacticalelements;
+        private ArrayList graphicalmapobjects;
+        private Dictionary<int, MiroZaEtbEintrag> einsatztagebuch;
+        private Dictionary<int, MiroZaNotiz> projectnotice;
+        private Dictionary<int, MiroZaAuftrag> auftraege;
+        private MiroZaEinsatzdaten einsatzdaten;
+        private FileStream fs;
+        private bool autoload;
+        private bool autosave;
+        private int intervall;
+        private string projectname;
+        private string savedirectory;
+        private bool projectchanged;
+        private bool autoentries;
+
+
+        public event MainProjectChangedEventHandler MainProjectChanged;
+        public event MainProjectSavingEventHandler MainProjectSaving;
+        public event MainProjectROChangedEventHandler MainProjectRO;
+
+        private System.Windows.Forms.Timer timerSave = new System.Windows.Forms.Timer();
+
+
+        public MiroZaProjectHandling()
+        {
+            projectobjects = new ArrayList();
+            tacticalelements = new SortedDictionary<string, MiroZaTaktischesElement>(StringComparer.CurrentCulture);
+            graphicalmapobjects = new ArrayList();
+            einsatztagebuch = new Dictionary<int, MiroZaEtbEintrag>();
+            projectnotice = new Dictionary<int, MiroZaNotiz>();
+            auftraege = new Dictionary<int, MiroZaAuftrag>();
+            einsatzdaten = new MiroZaEinsatzdaten();
+            autoentries = false;
+            savedirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+
+            timerSave.Tick += new EventHandler(timerSave_Tick);
+            timerSave.Enabled = false;
+        }
+
+        public ArrayList ProjectObjects
+        {
+            get
+            {
+                updateProjectArray();
+                return projectobjects;
+            }
+        }
+
+        public SortedDictionary<string, MiroZaTaktischesElement> TacticalElements
+        {
+            get
+            {
+                return tacticalelements;
+            }
+        }
+        
+        public ArrayList GraphicalMapObjects
+        {
+            get
+            {
+                return graphicalmapobjects;
+            }
+            set
+            {
+                graphicalmapobjects = value;
+            }
+        }
+        public Dictionary<int, MiroZaEtbEintrag> EinsatzTageBuch
+        {
+            get
+            {
+                return einsatztagebuch;
+            }
+        }
+
+        public Dictionary<int, MiroZaNotiz> ProjectNotice
+        {
+            get
+            {
+                return projectnotice;
+            }
+        }
+
+        public Dictionary<int, MiroZaAuftrag> Auftreage
+        {
+            get
+            {
+                return auftraege;
+            }
+        }
+
+        public MiroZaEinsatzdaten Einsatzdaten
+        {
+            get
+            {
+                return einsatzdaten;
+            }
+        }
+
+        public string ProjectName
+        {
+            get
+            {
+                return projectname;
+            }
+            set
+            {
+                projectname = value;
+            }
+        }
+
+        public string SaveDirectory
+        {
+            get
+            {
+                return savedirectory;
+            }
+            set
+            {
+                if (value == "")
+                {
+                    savedirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                }
+                else
+                {
+                    savedirectory = value;
+                }
+            }
+        }
+
+        public bool ProjectChanged
+        {
+            get
+            {
+                return projectchanged;
+            }
+            set
+            {
+                projectchanged = value;
+            }
+        }
+
+        public bool AutoEntries
+        {
+            get
+            {
+                return autoentries;
+            }
+            set {autoentries = value;}
+        }
+
+        public bool AutoSave
+        {
+            get
+            {
+                return autosave;
+            }
+            set
+            {
+                autosave = value;
+                timerSave.Enabled = autosave;
+            }
+        }
+
+        public bool AutoLoad
+        {
+            get
+            {
+                return autoload;
+            }
+            set 
+            {   
+                autoload = value;
+                timerSave.Enabled = autoload;
+            }
+        }
+
+        public int TimerIntervall
+        {
+            get
+            {
+                return intervall;
+            }
+            set 
+            {
+                intervall = value;
+                timerSave.Stop();
+                timerSave.Interval = intervall;
+                timerSave.Start();
+            }
+        }
+
+        public ArrayList ExportProjectArrayList()
+        {
+            ArrayList export = new ArrayList();
+
+            foreach (object g in graphicalmapobjects)
+            {
+                export.Add(g);
+            }
+
+            foreach (KeyValuePair<string, MiroZaTaktischesElement> element in tacticalelements)
+            {
+                MiroZaTaktischesElement e = element.Value;
+                export.Add(e);
+            }
+
+            return export;
+        }
+
+
+        public void UpdateProject(MiroZaTaktischesElement element, string oldValue, string newValue)
+        {
+            bool change = false;
+            
+            foreach (KeyValuePair<string, MiroZaTaktischesElement> e in tacticalelements)
+            {
+                if (e.Value.Equals(element))
+                {
+                    change = true;
+                }
+            }
+
+            if (change)
+            {
+                if (element.Rufname == newValue)
+                {
+                    ArrayList oldkeys = new ArrayList();
+                    int index = 0;
+                    string removeString = "";
+                    string oldKey = "";
+                    string rufname = "";
+                    foreach (KeyValuePair<string, MiroZaTaktischesElement> k in tacticalelements)
+                    {
+                        rufname = k.Key;
+                        index = rufname.LastIndexOf("\\");
+                        rufname = rufname.Substring(index + 1);
+                        if (rufname != k.Value.Rufname)
+                        {
+                            oldKey = removeString = k.Key;
+                            index = removeString.LastIndexOf("\\");
+                            removeString = removeString.Remove(index+1);
+                            removeString += k.Value.Rufname;
+                            oldkeys.Add(new string[2] { oldKey, removeString });
+                        }
+                        else if (oldValue != "" && newValue != "" && oldKey != "")
+                        {
+                            rufname = k.Key.Replace(oldKey, "");
+                            if (rufname.StartsWith("\\"))
+                            {
+                                rufname = oldKey;
+                                oldKey = k.Key;
+                                removeString = k.Key.Replace(oldValue, newValue);
+                                oldkeys.Add(new string[2] { oldKey, removeString });
+                                oldKey = rufname;
+                            }
+                        }
+                    }
+
+                    foreach (string[] s in oldkeys)
+                    {
+                        MiroZaTaktischesElement elementtoAdd;
+                        tacticalelements.TryGetValue(s[0], out elementtoAdd);
+                        tacticalelements.Add(s[1], elementtoAdd);
+                        tacticalelements.Remove(s[0]);
+                    }
+                    if (autoentries && oldValue != "" && newValue != "")
+                    {
+                        MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit geändert: " + oldValue);
+                        entry.Bemerkungen = "Rufname: " + oldValue + " --> " + newValue;
+                        AddEtbEntry(entry);
+                    }
+                }
+                else if (Enum.IsDefined(typeof(MiroZaEnumStatus), (string)oldValue))
+                {
+                    string parentKey = "";
+                    DateTime timeStamp = DateTime.Now;
+                    foreach (KeyValuePair<string, MiroZaTaktischesElement> item in tacticalelements)
+                    {
+                        if (item.Value.Equals(element))
+                        {
+                            parentKey = item.Key.ToString();
+                            timeStamp = item.Value.Zeitpunkt;
+                        }
+                        else if (parentKey != "" && item.Key.StartsWith(parentKey) && item.Key.Replace(parentKey, "").StartsWith("\\"))
+                        {
+                           
+                           item.Value.status = (MiroZaEnumStatus)Enum.Parse(typeof(MiroZaEnumStatus), newValue);
+                           TimeSpan ts = timeStamp.Subtract(item.Value.Zeitpunkt);
+                           item.Value.Zeitpunkt = timeStamp;
+
+                           string lastStatus = ts.Days + "Tg. " + ts.Hours + "Std. " + ts.Minutes + "Min. ";
+                           item.Value.Verlauf += "\r\n" + System.DateTime.Now.ToString() + "  -  Status durch übergeordnete Einheit geändert: " + item.Value.Status + " (letzter Status: " + lastStatus +")";
+                        } 
+                    }
+
+                    if (autoentries && oldValue != "" && newValue != "")
+                    {
+                        MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Status gewechselt: " + element.Rufname);
+                        entry.Bemerkungen = "Status: " + oldValue + " --> " + newValue;
+                        entry.Zeitpunkt = element.Zeitpunkt;
+                        AddEtbEntry(entry);
+                    }
+                }
+                else if (element.Staerke.ToString()== newValue)
+                {
+                    if (autoentries && oldValue != "" && newValue != "")
+                    {
+                        MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Stärke gewechselt: " + element.Rufname);
+                        entry.Bemerkungen = "Stärke: " + oldValue + " --> " + newValue;
+                        AddEtbEntry(entry);
+                    }
+                }
+                else if (autoentries)
+                {
+                    MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit geändert: " + element.Rufname);
+                    if (element.Organisation == newValue)
+                    {
+                        entry.Bemerkungen = "Organisation: ";
+                    }
+                    if (element.Erreichbarkeit == newValue)
+                    {
+                        entry.Bemerkungen = "Erreichbarkeit: ";
+                    }
+                    if (element.Ort == newValue)
+                    {
+                        entry.Bemerkungen = "Ort: ";
+                    }
+                    if (oldValue == "")
+                    {
+                        oldValue = "leeres Feld";
+                    }
+                    entry.Bemerkungen += oldValue + " --> " + newValue;
+                    AddEtbEntry(entry);
+                }
+            }
+            projectchanged = true;
+            MainProjectChanged(this, "");
+        }
+
+               
+
+        public void AddTacticalElement(object sender, DragEventArgs e)
+        {
+            MiroZaDragDropData ddData = (MiroZaDragDropData)e.Data.GetData(typeof(MiroZaDragDropData));
+            MiroZaTaktischesElement element = new MiroZaTaktischesElement((MiroZaZeichen)e.Data.GetData(typeof(MiroZaZeichen)), ddData.MapId, ddData.Point, ddData.imgSize);
+           
+            MiroZaNewTaktElemDialog dialog = new MiroZaNewTaktElemDialog(ref element ,getRufnamen());
+            
+
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                string[] rufnamen = element.Rufname.Split(';');
+                int key2 = 0;
+
+                foreach (string rufname in rufnamen)
+                {
+                    if (rufname != "")
+                    {
+                        MiroZaTaktischesElement elementToAdd = element.Clone();
+                        elementToAdd.Rufname = rufname;
+                        Point p = new Point();
+                        p.X = 5 * key2;
+                        p.Y = 5 * key2;
+                        elementToAdd.setPoint(p);
+                        int number = 0;
+                        int projektKey2 = 0;
+
+                        string key = null;
+                        if (ddData.RufnameParent.EndsWith(":node"))
+                        {
+                            int index = ddData.RufnameParent.LastIndexOf(":");
+                            key = ddData.RufnameParent.Remove(index);
+                            if (key == "")
+                            {
+                                key = "1 - Personal" + "\\";
+                            }
+                            else
+                            {
+                                key += "\\";
+                            }
+                            key += elementToAdd.Rufname;
+
+                        }
+                        else 
+                        {
+                            foreach (KeyValuePair<string, MiroZaTaktischesElement> item in tacticalelements)
+                            {
+                                if (item.Value.Rufname == ddData.RufnameParent)
+                                {
+                                    key = item.Key.ToString() + "\\" + elementToAdd.Rufname;
+                                }
+                            }
+                            if (key == null)
+                            {
+                                key = "2 - Lagekarte" + "\\" + elementToAdd.Rufname;
+                            }
+                        }
+                        if (dialog.cBPersuMap.Checked)
+                        {
+                            key = key.Replace("2 - Lagekarte", "1 - Personal");
+                            elementToAdd.setMapId(1);
+                        }
+                        foreach (KeyValuePair<string, MiroZaTaktischesElement> item2 in tacticalelements)
+                        {
+                            if (item2.Key.Contains(elementToAdd.Rufname))
+                            {
+                                projektKey2 = item2.Key.LastIndexOf("_");
+                                if (projektKey2 == -1)
+                                {
+                                    number = 1;
+                                }
+                                else
+                                {
+                                    if (int.TryParse(item2.Key.Substring(projektKey2 + 1), out number))
+                                    {
+                                        number = number + 1;
+                                    }
+                                    else
+                                    {
+                                        number = 1;
+                                    }
+                                }
+
+                            }
+                        }
+                        if (number > 0)
+                        {
+                            key = key + "_" + number.ToString();
+                            elementToAdd.Rufname = elementToAdd.Rufname + "_" + number.ToString();
+                            number = elementToAdd.Verlauf.LastIndexOf("\r");
+                            elementToAdd.Verlauf = elementToAdd.Verlauf.Remove(number);
+                        }
+                        element.setImgSize(ddData.imgSize);
+                        try
+                        {
+                            tacticalelements.Add(key, elementToAdd);
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("Element mit diesem Namen existiert schon. " + ex.Message);
+                            return;
+                        }
+                        
+                        if (autoentries && key.StartsWith("1 - Personal"))
+                        {
+                            MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit hinzugefügt: " + elementToAdd.Rufname);
+                            entry.Bemerkungen = key;
+                            AddEtbEntry(entry);
+                        }
+                    }
+                    key2++;
+                }
+                projectchanged = true;
+                MainProjectChanged(this, "");
+            }
+        }
+
+        public void AddGraphicalElement(object ObjectToAdd)
+        {
+            if (graphicalmapobjects.Count > 0 && ObjectToAdd.GetType() == (typeof(MiroZaBackImage)))
+            {
+                int index = 0;
+                foreach (object o in graphicalmapobjects)
+                {
+                    if (o.GetType() == typeof(MiroZaBackImage))
+                    {
+                        index++;
+                    }
+                }
+                graphicalmapobjects.Insert(index, ObjectToAdd);
+                projectchanged = true;
+                MainProjectChanged(this, "");
+            }
+            else
+            {
+                graphicalmapobjects.Add(ObjectToAdd);
+                projectchanged = true;
+                MainProjectChanged(this, "");
+            } 
+        }
+
+        public void AddEtbEntry(MiroZaEtbEintrag EntryToAdd)
+        {
+            int key = 0;
+
+            foreach (KeyValuePair<int, MiroZaEtbEintrag> item in einsatztagebuch)
+            {
+                if (item.Key > key)
+                {
+                    key = item.Key;
+                }
+            }
+            key = key + 1;
+            if (EntryToAdd.Parent == 0)
+            {
+                EntryToAdd.Parent = key;
+            }
+            einsatztagebuch.Add(key, EntryToAdd);
+            projectchanged = true;
+            MainProjectChanged(this, "");
+        }
+
+        public void AddNotice(MiroZaNotiz NoticeToAdd)
+        {
+            int key = 0;
+
+            foreach (KeyValuePair<int, MiroZaNotiz> item in projectnotice)
+            {
+                if (item.Key > key)
+                {
+                    key = item.Key;
+                }
+            }
+            key = key + 1;
+
+            projectnotice.Add(key, NoticeToAdd);
+            projectchanged = true;
+            MainProjectChanged(this, "");
+        }
+
+        public void ClearEtb()
+        {
+            if (MessageBox.Show("Das Tagebuch wird gelöscht, damit ist keine Nachverfolgung des Einsatzes möglich!", "sceptros",
+                MessageBoxButtons.OKCancel,MessageBoxIcon.Exclamation) == DialogResult.OK)
+            {
+                einsatztagebuch.Clear();
+                MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einsatztagebuch gelöscht!");
+                
+                entry.Bemerkungen = "Das Einsatztagebuch wurde gelöscht! Dieser Eintrag wurde erstellt, um die Veränderung erkennbar zu machen";
+                AddEtbEntry(entry);
+                projectchanged = true;
+                MainProjectChanged(this, "");
+
+
+            }
+
+        }
+
+        public void ClearNotizbuch()
+        {
+            if (MessageBox.Show("Das Notizbuch wird gelöscht!", "sceptros",
+                MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
+            {
+                projectnotice.Clear();
+                projectchanged = true;
+                MainProjectChanged(this, "");
+            }
+        }
+
+        public void deleteObject(object sender, object deletedObject)
+        {
+            string rufnameParent = "xxx";
+            string parentKey = "";
+            int index = 0;
+            ArrayList keysToDelete = new ArrayList();
+            if (sender.GetType() == typeof(MiroZaLagekarte))
+            {
+                if (deletedObject.GetType() != typeof(MiroZaTaktischesElement))
+                {
+                    graphicalmapobjects.Remove(deletedObject);
+                    projectchanged = true;
+                    MainProjectChanged(this, "");
+                }
+                else
+                {
+                    string key = "";
+                    MiroZaTaktischesElement e = (MiroZaTaktischesElement)deletedObject;
+                    foreach (KeyValuePair<string, MiroZaTaktischesElement> item in tacticalelements)
+                    {
+                        if (item.Value == e)
+                        {
+                            key = item.Key;
+                            break;
+                        }
+                    }
+
+                    if (key.StartsWith("2 - Lagekarte"))
+                    {
+                        if (MessageBox.Show("Soll das Element gelöscht werden?\r\n" + key.ToString(), "sceptros",
+                            MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
+                        {
+                            tacticalelements.Remove(key);
+                        }
+                    }
+                    else
+                    {
+                        DialogResult result = MessageBox.Show("Soll das Element auch aus dem Personal gelöscht werden?\r\n" + key.ToString(),
+                                                            "Element löschen", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                        if (result == DialogResult.Yes)
+                        {
+                            tacticalelements.Remove(key);
+
+                            index = key.LastIndexOf("\\");
+                            parentKey = key.Substring(0, index);
+                            MiroZaTaktischesElement elem;
+                            if (tacticalelements.TryGetValue(parentKey, out elem))
+                            {
+                                elem.Staerke.Fuehrer = 0;
+                                elem.Staerke.Unterfuehrer = 0;
+                                elem.Staerke.Helfer = 0;
+                            }
+
+                            string deletedKeys = "";
+                            foreach (KeyValuePair<string, MiroZaTaktischesElement> item in tacticalelements)
+                            {
+                                if (item.Key.Contains(key) && item.Key.Replace(key,"").StartsWith("\\"))
+                                {
+                                    keysToDelete.Add(item.Key);
+                                }
+                            }
+                            foreach (string s in keysToDelete)
+                            {
+                                tacticalelements.Remove(s);
+                                deletedKeys = deletedKeys + s + ",";
+                            }
+
+                            if (autoentries)
+                            {
+                                MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit gelöscht: " + e.Rufname);
+                                entry.Bemerkungen = key + "\r\nGelöschte Untereinheiten:" + deletedKeys;
+                                AddEtbEntry(entry);
+                            }
+                        }
+                        if (result == DialogResult.No)
+                        {
+                            e.setMapId(0);
+
+                            if (autoentries)
+                            {
+                                MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit von Lagekarte gelöscht: " + e.Rufname);
+                                entry.Bemerkungen = key;
+                                AddEtbEntry(entry);
+                            }
+                        }
+
+                    }
+                    projectchanged = true;
+                    MainProjectChanged(this, "");
+                }
+            }
+            else if (sender.GetType() == typeof(MiroZaPersonalUebersicht))
+            {
+                string deletedKeys = "";
+                
+                foreach (KeyValuePair<string, MiroZaTaktischesElement> item in tacticalelements)
+                {
+                    if (item.Value.Equals(deletedObject))
+                    {
+                        keysToDelete.Add(item.Key);
+                        rufnameParent = item.Key;
+                    }
+                    else if (item.Key.Contains(rufnameParent) && item.Key.Replace(rufnameParent, "").StartsWith("\\"))
+                    {
+                        keysToDelete.Add(item.Key);
+                        deletedKeys = deletedKeys + item.Key + ",";
+                    }
+                }
+                if (MessageBox.Show("Soll das Element und seine Unterelementegelöscht werden?", "sceptros",
+                        MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
+                {
+                    foreach (string s in keysToDelete)
+                    {
+                        tacticalelements.Remove(s);
+                    }
+                    index = rufnameParent.LastIndexOf("\\");
+                    parentKey = rufnameParent.Substring(0, index);
+                    MiroZaTaktischesElement elem;
+                    if (tacticalelements.TryGetValue(parentKey, out elem))
+                    {
+                        elem.Staerke.Fuehrer = 0;
+                        elem.Staerke.Unterfuehrer = 0;
+                        elem.Staerke.Helfer = 0;
+                    }
+                    if (deletedKeys != null)
+                    {
+                        if (autoentries && deletedKeys != null)
+                        {
+                            MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit gelöscht: " + rufnameParent);
+                            entry.Bemerkungen = rufnameParent + "\r\nGelöschte Untereinheiten:" + deletedKeys;
+                            AddEtbEntry(entry);
+                        }
+
+                        projectchanged = true;
+                        MainProjectChanged(this, "");
+                    }
+                }
+            }
+            else if (sender.GetType() == typeof(MiroZaNotizbuch))
+            {
+                if (MessageBox.Show("Soll die Notiz gelöscht werden?\r\n", "sceptros",
+                        MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
+                {
+                    MiroZaNotiz deletedNotice = (MiroZaNotiz)deletedObject;
+                    ArrayList arr = new ArrayList();
+                    int nr = 0;
+                    foreach (KeyValuePair<int, MiroZaNotiz> item in projectnotice)
+                    {
+                        if (item.Value != deletedNotice)
+                        {
+                            arr.Add(item.Value);
+                        }
+                    }
+                    projectnotice.Clear();
+                    nr = 1;
+                    foreach (MiroZaNotiz fn in arr)
+                    {
+                        projectnotice.Add(nr, fn);
+                        nr = nr + 1;
+                    }
+
+                    projectchanged = true;
+                    MainProjectChanged(this, "");
+                }
+            }
+        }
+
+        public void moveInTree(string dragNode, string targetNode)
+        {
+            if (targetNode.StartsWith(dragNode))
+            {
+                string helpstring = targetNode.Replace(dragNode, "");
+                if(helpstring.StartsWith("\\") || helpstring == "" )
+                {
+                    MessageBox.Show("Eine Einheit kann nicht einer ihr selbst untergeordneten Einheit, untergeordnet werden!", 
+                                    "Unzulässige Unterordnung", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
+
+            string key = "";
+            string rufnameParent = "";
+            string key2 = "";
+            int index = 0;
+            ArrayList dragKeys = new ArrayList();
+ 
+            if (dragNode != targetNode)
+            {
+                foreach (KeyValuePair<string, MiroZaTaktischesElement> item in tacticalelements)
+                {
+                    if (item.Key.Contains(dragNode))
+                    {
+                        
+                        index = dragNode.LastIndexOf("\\");
+                        rufnameParent = dragNode.Substring(index + 1);
+                        key2 = item.Key.Replace(dragNode, "");
+                        if (key2 == "" || key2.StartsWith("\\"))
+                        {
+                            rufnameParent = rufnameParent + key2;
+                            if (item.Key.StartsWith(dragNode))
+                            {
+                                if (targetNode != "2 - Lagekarte")
+                                {
+                                    if (item.Key == dragNode)
+                                    {
+                                        key = targetNode + "\\" + item.Value.Rufname;
+                                    }
+                                    else
+                                    {
+                                        key = targetNode + "\\" + rufnameParent;
+                                    }
+                                    dragKeys.Add(new string[2] {item.Key, key});
+                                }
+                                else
+                                {
+                                    key = targetNode + "\\" + item.Value.Rufname;
+                                    dragKeys.Add(new string[2] {item.Key, key});
+                                }
+                            }
+                        }
+                    }
+                }
+                
+                foreach (string[] s in dragKeys)
+                {
+                    MiroZaTaktischesElement elementToMove;
+                    tacticalelements.TryGetValue(s[0], out elementToMove);
+                    if (targetNode == "2 - Lagekarte")
+                    {
+                        elementToMove.setMapId(1);
+                    }
+                    tacticalelements.Add(s[1], elementToMove);
+                    tacticalelements.Remove(s[0]);
+                }
+
+                index = dragNode.LastIndexOf("\\");
+                rufnameParent = dragNode.Substring(0, index);
+                MiroZaTaktischesElement elem;
+                if (tacticalelements.TryGetValue(rufnameParent, out elem))
+                {
+                    elem.Staerke.Fuehrer = 0;
+                    elem.Staerke.Unterfuehrer = 0;
+                    elem.Staerke.Helfer = 0;
+                }
+                if (autoentries)
+                {
+                    index = dragNode.LastIndexOf("\\");
+                    rufnameParent = dragNode.Substring(index+1);
+                    MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit verschoben: " + rufnameParent);
+                    entry.Bemerkungen = dragNode + " --> " + targetNode;
+                    AddEtbEntry(entry);
+                }
+                projectchanged = true;
+                MainProjectChanged(this, "");
+            }
+        }
+
+        public void AddAuftrag(MiroZaAuftrag AuftragToAdd)
+        {
+            int key = 0;
+
+            foreach (KeyValuePair<int, MiroZaAuftrag> item in auftraege)
+            {
+                if (item.Key > key)
+                {
+                    key = item.Key;
+                }
+            }
+            key = key + 1;
+
+            auftraege.Add(key, AuftragToAdd);
+            if (autoentries)
+            {
+                MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Auftrag " + key + " erstellt. ");
+                entry.Inhalt += "Absender: " + AuftragToAdd.Absender + ", Verfasser: " + AuftragToAdd.Verfasser;
+                if (AuftragToAdd.Empfaenger.Count != 0)
+                {
+                    entry.Bemerkungen = "Empfänger: ";
+                    foreach (MiroZaTaktischesElement element in AuftragToAdd.Empfaenger)
+                    {
+                        entry.Bemerkungen += element.Rufname + ",";
+                    }
+                    entry.Bemerkungen = entry.Bemerkungen.TrimEnd(',');
+                }
+                entry.Bemerkungen += "\r\nAuftragsinhalt: " + AuftragToAdd.Inhalt;
+                AddEtbEntry(entry);
+            }
+            projectchanged = true;
+            MainProjectChanged(this, "");
+        }
+
+
+        public void AuftragChanged(AuftragEventArgs e)
+        {
+            if (auftraege.ContainsValue(e.Auftrag))
+            {
+                if (autoentries)
+                {
+                    MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Auftrag " + e.Number.ToString() + " geändert");
+
+                    entry.Bemerkungen = e.Bemerkungen;
+
+                    AddEtbEntry(entry);
+                }
+            }
+
+            projectchanged = true;
+            MainProjectChanged(this, "");
+        }
+
+        public void AuftragDelete(int number)
+        {
+            if (MessageBox.Show("Soll Auftrag " + number.ToString() + " gelöscht werden?\r\n", "sceptros",
+                        MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
+            {
+                auftraege.Remove(number);
+
+                if (autoentries)
+                {
+                    MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Auftrag " + number + " gelöscht");
+
+                    AddEtbEntry(entry);
+                }
+            
+                projectchanged = true;
+                MainProjectChanged(this, "");
+            }
+            
+        }
+
+        public void EinsDataChanged()
+        {
+            if (autoentries && einsatzdaten.FlagUebergabe)
+            {
+                MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Übergabe durchgeführt");
+                entry.Bemerkungen = einsatzdaten.Uebergaben.Substring(einsatzdaten.Uebergaben.LastIndexOf("Übergebender"));
+                AddEtbEntry(entry);
+                einsatzdaten.FlagUebergabe = false;
+            }
+            projectchanged = true;
+            MainProjectChanged(this, "");
+        }
+
+        public void newProject()
+        {
+            if(showMessageSpeichern())
+            {
+                clearData();
+                projectname = null;
+                projectchanged = false;
+                MainProjectChanged(this, "");
+                if (fs != null)
+                {
+                    fs.Close();
+                    fs = null;
+                }
+                MainProjectRO(this, false);
+            }
+        }
+
+        public void OpenProject()
+        {
+            int index = 0;
+            
+            if(showMessageSpeichern())
+            {                
+                OpenFileDialog openFileDialog1 = new OpenFileDialog();
+
+                openFileDialog1.InitialDirectory = savedirectory;
+                openFileDialog1.Filter = "sceptros Projekt (*.fsp)|*.fsp";
+                openFileDialog1.FilterIndex = 1;
+                openFileDialog1.Multiselect = false;
+
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    if (openFileDialog1.FileName != "")
+                    {
+                        index = openFileDialog1.FileName.LastIndexOf("\\");
+                        savedirectory = openFileDialog1.FileName.Remove(index);
+                        OpenProject(openFileDialog1.FileName);
+                    }
+                }
+            }
+
+        }
+
+        public void OpenProject(string file)
+        {
+            if (file == null)
+            {
+                file = fs.Name;
+            }
+            if (fs != null)
+            {
+                fs.Close();
+            }
+            try
+            {
+                fs = new FileStream(file, FileMode.Open, System.IO.FileAccess.ReadWrite, FileShare.Read);
+            }
+            catch
+            {
+                try
+                {
+                    fs = new FileStream(file, FileMode.Open, System.IO.FileAccess.Read, FileShare.ReadWrite);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Fehler beim öffnen der Datei: " + ex.Message, "sceptros",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+            }
+            
+           
+            if(fs != null)
+            {
+                clearData();
+                IFormatter formatter = new BinaryFormatter();
+                try
+                {
+                    projectobjects = (ArrayList)formatter.Deserialize(fs);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Die Datei ist kein gültiges Projekt (" + ex.Message + ")", "sceptros", 
+                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+
+                distributeObjectsOnOpen();
+                if (file != null)
+                {
+                    projectname = file;
+                }
+                projectchanged = false;
+                MainProjectChanged(this, projectname);
+                MainProjectRO(this, !fs.CanWrite);
+            } 
+        }
+
+        public bool Save()
+        {
+            IFormatter formatter = new BinaryFormatter();
+
+            if (projectname == null)
+            {
+                return SaveAs();
+            }
+            else
+            {
+                MainProjectSaving(this, true);
+                updateProjectArray();
+                if(fs != null)
+                {
+                    fs.Close();
+                }
+                try
+                {
+                    fs = new FileStream(projectname, FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, FileShare.Read);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Fehler beim speichern der Datei. Datei schreibgeschützt? " + ex.Message, "sceptros",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MainProjectSaving(this, false);
+                    return false;
+                }
+                
+                try
+                {
+                    formatter.Serialize(fs, projectobjects);
+                    projectchanged = false;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Fehler beim speichern der Datei. Datei schreibgeschützt? " + ex.Message, "sceptros",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MainProjectSaving(this, false);
+                    return false;
+                }
+                try
+                {
+                    FileStream backup = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\backup.fsp", FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Read);
+                
+                    formatter.Serialize(backup, projectobjects);
+                    backup.Close();
+                }
+                catch
+                {
+                    MessageBox.Show("Fehler beim speichern des Backups.\r\nProjekt unter anderem Namen speichern!", "sceptros",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MainProjectSaving(this, false);
+                    return false;
+                }
+                
+                MainProjectSaving(this, false);
+                MainProjectRO(this, !fs.CanWrite);
+                return true;
+            }
+        }
+
+        public bool SaveAs()
+        {
+            int index = 0;
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+
+            saveFileDialog1.InitialDirectory = savedirectory;
+            saveFileDialog1.Filter = "sceptros Projekt (*.fsp)|*.fsp";
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                projectname = saveFileDialog1.FileName;
+                index = saveFileDialog1.FileName.LastIndexOf("\\");
+                savedirectory = saveFileDialog1.FileName.Remove(index);
+                return Save();
+            }
+            return false;
+        }
+
+        private void timerSave_Tick(object sender, EventArgs e)
+        {
+            if(autosave && !autoload)
+            {
+                if (projectchanged)
+                {
+                    timerSave.Stop();
+                    Save();
+                    timerSave.Start();  
+                }
+            }
+            else if (!autosave && autoload)
+            {
+                timerSave.Stop();
+                OpenProject(null);
+                timerSave.Start();
+            }
+            else if (!autosave && !autoload)
+            {
+                timerSave.Stop();
+                timerSave.Enabled = false;
+            }
+            else
+            {
+                MessageBox.Show("Falsche AutoSave <-> AutoLoad Kombination");
+            }
+        }
+
+        public void ImportProject()
+        {
+            int index = 0;
+            FileStream importData;
+            ArrayList importList = new ArrayList();
+            
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+
+            openFileDialog1.InitialDirectory = savedirectory;
+            openFileDialog1.Filter = "sceptros Projekt (*.fsp)|*.fsp" ;
+            openFileDialog1.FilterIndex = 1;
+            openFileDialog1.Multiselect = false;
+
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                if (openFileDialog1.FileName != "" && openFileDialog1.FileName !=  projectname)
+                {
+                    string fileName = openFileDialog1.FileName;
+
+                    index =  openFileDialog1.FileName.LastIndexOf("\\");
+                    savedirectory = openFileDialog1.FileName.Remove(index);
+                    
+                    try
+                    {
+                        importData = new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
+                    }
+                    catch (Exception ex)
+                    {      
+                        MessageBox.Show("Fehler beim öffnen der Datei: " + ex.Message, "sceptros", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return;
+                    }
+
+                    if (importData != null)
+                    {
+                        IFormatter formatter = new BinaryFormatter();
+                        updateProjectArray();
+                        MemoryStream ms = new MemoryStream();
+                        formatter.Serialize(ms, projectobjects);
+                        try
+                        {
+                            importList = (ArrayList)formatter.Deserialize(importData);
+
+                            distributeObjectsOnImport(importList, openFileDialog1.FileName);
+                            importData.Close();
+                            ms.Close();
+                        }
+                        catch (Exception ex)
+                        {
+                            ms.Position = 0;
+                            projectobjects = (ArrayList)formatter.Deserialize(ms);
+                            distributeObjectsOnOpen();
+                            MessageBox.Show("Die Datei ist kein gültiges Projekt (" + ex.Message + ")", "sceptros",
+                                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            importData.Close();
+                            ms.Close();
+                            MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Import abgebrochen");
+                            AddEtbEntry(entry);
+                            return;
+                        }
+
+                        MainProjectChanged(this, projectname);
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("Die Datei kann nicht importiert werden (Datei unbekannt oder gleiche Datei)",
+                                    "sceptros", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
+            }
+        }
+
+        public bool showMessageSpeichern()
+        {
+            if (projectchanged)
+            {
+                DialogResult result = MessageBox.Show("Projekt nicht gespeichert! Jetzt speichern?", "sceptros"
+                    , MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
+                if (result == DialogResult.Yes)
+                {
+                    Save();
+                    return true;
+                }
+                else if (result == DialogResult.No)
+                {
+                    return true;
+                }
+                return false;
+            }
+            return true;
+        }
+        
+        public MiroZaStaerke getStaerke(out int agt)
+        {
+            MiroZaStaerke sum = new MiroZaStaerke();
+            int sumAGT = 0;
+            MiroZaTaktischesElement actElement;
+            string key;
+            string oldkey = "";
+            ArrayList keys = new ArrayList();
+            ArrayList summed = new ArrayList();
+           
+            foreach (string s in tacticalelements.Keys)
+            {
+                if (s.StartsWith("1 - Personal"))
+                {
+                    keys.Add(s);
+                }
+            }
+            keys.Sort(new StringComparerDescending());
+            foreach (string s in keys)
+            { 
+                string[] helpstring = s.Split('\\');
+                
+                if (helpstring.Length > 2)
+                {
+                    if (tacticalelements.TryGetValue(s, out actElement))
+                    {
+                        int index = s.LastIndexOf("\\" + helpstring[helpstring.Length - 1]);
+                        key = s.Remove(index);
+                        
+                        if (key == oldkey || summed.Contains(key))
+                        {
+                            if (tacticalelements.ContainsKey(key) && actElement.status != MiroZaEnumStatus.nicht_verfuegbar)
+                            {
+                                tacticalelements[key].Staerke.Fuehrer += actElement.Staerke.Fuehrer;
+                                tacticalelements[key].Staerke.Unterfuehrer += actElement.Staerke.Unterfuehrer;
+                                tacticalelements[key].Staerke.Helfer += actElement.Staerke.Helfer;
+                                tacticalelements[key].AGT += actElement.AGT;
+                                oldkey = key;
+                            }
+                        }
+                        else
+                        {
+                            if (tacticalelements.ContainsKey(key) && actElement.status != MiroZaEnumStatus.nicht_verfuegbar)
+                            {
+                                tacticalelements[key].Staerke.Fuehrer = actElement.Staerke.Fuehrer;
+                                tacticalelements[key].Staerke.Unterfuehrer = actElement.Staerke.Unterfuehrer;
+                                tacticalelements[key].Staerke.Helfer = actElement.Staerke.Helfer;
+                                tacticalelements[key].AGT = actElement.AGT;
+                                summed.Add(key);
+                                oldkey = key;
+                            }
+                        }
+                    }
+                }
+                else if (helpstring.Length == 2 && tacticalelements[s].status != MiroZaEnumStatus.nicht_verfuegbar)
+                {
+                        sum.Fuehrer += tacticalelements[s].Staerke.Fuehrer;
+                        sum.Unterfuehrer += tacticalelements[s].Staerke.Unterfuehrer;
+                        sum.Helfer += tacticalelements[s].Staerke.Helfer;
+                        sumAGT += tacticalelements[s].AGT;
+                }
+            }
+
+            agt = sumAGT;
+            return sum;
+        }
+
+        public DateTime getLastTimestamp()
+        {
+            DateTime zeitpunkt = new DateTime();
+            foreach (KeyValuePair<string, MiroZaTaktischesElement> actElement in tacticalelements)
+            {
+                if (actElement.Key.StartsWith("1 - Personal") && actElement.Value.Zeitpunkt > zeitpunkt)
+                {
+                    zeitpunkt = actElement.Value.Zeitpunkt;
+                }
+            }
+
+            if (zeitpunkt == new DateTime())
+            {
+                zeitpunkt = System.DateTime.Now;
+            }
+            return zeitpunkt;
+        }
+
+        public string setTitle()
+        {
+            string title = "";
+            if (projectname != null)
+            {
+                if (projectchanged)
+                {
+                    title = "sceptros - " + projectname + "*";
+                }
+                else
+                {
+                    title = "sceptros - " + projectname;
+                }
+            }
+            else
+            {
+                if (projectchanged)
+                {
+                    title = "sceptros- Unbenannt*";
+                }
+                else
+                {
+                    title = "sceptros- Unbenannt";
+                }
+            }
+            if (fs != null)
+            {
+                if (!fs.CanWrite && projectname != null)
+                {
+                    title += " (Lesemodus)";
+                }
+            }
+            return title;
+        }
+
+
+        private void distributeObjectsOnOpen()
+        {
+            foreach (object o in projectobjects)
+            {
+                if (o.GetType() == typeof(SortedDictionary<string, MiroZaTaktischesElement>))
+                {
+                    tacticalelements = ((SortedDictionary<string, MiroZaTaktischesElement>)o);
+                }
+                if (o.GetType() == typeof(ArrayList))
+                {
+                    graphicalmapobjects = ((ArrayList)o);
+                }
+                if (o.GetType() == typeof(Dictionary<int, MiroZaEtbEintrag>))
+                {
+                    einsatztagebuch = ((Dictionary<int, MiroZaEtbEintrag>)o);
+                }
+                if (o.GetType() == typeof(Dictionary<int, MiroZaNotiz>))
+                {
+                    projectnotice = ((Dictionary<int, MiroZaNotiz>)o);
+                }
+                if (o.GetType() == typeof(Dictionary<int, MiroZaAuftrag>))
+                {
+                    auftraege = ((Dictionary<int, MiroZaAuftrag>)o);
+                }
+                if (o.GetType() == typeof(MiroZaEinsatzdaten))
+                {
+                    einsatzdaten = ((MiroZaEinsatzdaten)o);
+                }
+            }
+        }
+
+        private void distributeObjectsOnImport(ArrayList import, string FileName)
+        {
+            MirozaImportOptDialog opt = new MirozaImportOptDialog();
+            if (opt.ShowDialog() == DialogResult.OK)
+            {
+                MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Projekt- Import gestartet");
+                entry.Bemerkungen = "Importierter Einsatz: " + FileName;
+                AddEtbEntry(entry);
+                bool autoEntriesBackup = autoentries;
+                autoentries = false;
+
+                foreach (object o in import)
+                {
+                    if (o.GetType() == typeof(SortedDictionary<string, MiroZaTaktischesElement>) && opt.cBPersonal.Checked)
+                    {
+                        foreach (KeyValuePair<string, MiroZaTaktischesElement> item in (SortedDictionary<string, MiroZaTaktischesElement>)o)
+                        {
+                            if (!opt.cBKarte.Checked)
+                            {
+                                if (item.Key.StartsWith("2 - Lagekarte"))
+                                {
+                                    continue;
+                                }
+                                else
+                                {
+                                    item.Value.setMapId(0);
+                                }
+                            }
+                            tacticalelements.Add(item.Key, item.Value);
+                        }
+                        
+                    }
+                    if (o.GetType() == typeof(ArrayList) && opt.cBKarte.Checked)
+                    {
+                        foreach (object i in ((ArrayList)o))
+                        {
+                            AddGraphicalElement(i);
+                        }
+                    }
+                    if (o.GetType() == typeof(Dictionary<int, MiroZaEtbEintrag>) && opt.cBEtb.Checked)
+                    {
+                        foreach (KeyValuePair<int, MiroZaEtbEintrag> item in ((Dictionary<int, MiroZaEtbEintrag>)o))
+                        {
+                            AddEtbEntry(item.Value);
+                        }
+                    }
+                    if (o.GetType() == typeof(Dictionary<int, MiroZaNotiz>) && opt.cBNotiz.Checked)
+                    {
+                        foreach (KeyValuePair<int, MiroZaNotiz> item in ((Dictionary<int, MiroZaNotiz>)o))
+                        {
+                            AddNotice(item.Value);
+                        }
+                    }
+                    if (o.GetType() == typeof(Dictionary<int, MiroZaAuftrag>) && opt.cBAuftr.Checked)
+                    {
+                        foreach (KeyValuePair<int, MiroZaAuftrag> item in ((Dictionary<int, MiroZaAuftrag>)o))
+                        {
+                            AddAuftrag(item.Value);
+                        }
+                    }
+                }
+                entry = new MiroZaEtbEintrag("Import erfolgreich abgeschlossen"); 
+                AddEtbEntry(entry);
+                autoentries = autoEntriesBackup;
+            }
+        }
+
+        private void updateProjectArray()
+        {
+            projectobjects.Clear();
+            projectobjects.Add(graphicalmapobjects);
+            projectobjects.Add(tacticalelements);
+            projectobjects.Add(einsatztagebuch);
+            projectobjects.Add(projectnotice);
+            projectobjects.Add(auftraege);
+            projectobjects.Add(einsatzdaten);
+        }
+
+        private void clearData()
+        {
+            projectobjects.Clear();
+            tacticalelements.Clear();
+            graphicalmapobjects.Clear();
+            einsatztagebuch.Clear();
+            projectnotice.Clear();
+            einsatzdaten = new MiroZaEinsatzdaten();
+            auftraege.Clear();
+        }
+
+        private string[] getRufnamen()
+        {
+            string[] rufnamen = new string[tacticalelements.Count];
+            int i = 0;
+            foreach (KeyValuePair<string, MiroZaTaktischesElement> element in tacticalelements)
+            {
+                rufnamen[i] = element.Value.Rufname;
+                i++;
+            }
+
+
+            return rufnamen;
+        }
+
+
+    }
+}
