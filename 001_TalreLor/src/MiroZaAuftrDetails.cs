@@ -186,8 +186,8 @@ namespace TalreLor {
                 }
             }
             // Items leave lVEmpf before going into the dialog because a ListViewItem can belong to
-            // only one ListView at a time.
-            foreach (ListViewItem i in lVEmpf.Items) {
+            // only one ListView at a time. The loop walks a copy, since the items are removed.
+            foreach (ListViewItem i in lVEmpf.Items.Cast<ListViewItem>().ToList()) {
                 lVEmpf.Items.Remove(i);
                 i.Name = i.Text;
                 itemsSelected.Add(i);

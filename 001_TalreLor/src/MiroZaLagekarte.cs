@@ -960,7 +960,7 @@ namespace TalreLor
         public void ExportMap()
         {
             SaveFileDialog aSaveFileDialog = new SaveFileDialog();
-            aSaveFileDialog.InitialDirectory = System.Environment.SpecialFolder.Personal.ToString();
+            aSaveFileDialog.InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
             aSaveFileDialog.FileName = "Lagekarte";
             aSaveFileDialog.Filter = "Bilddatei (*.jgp)|*.jpg";
             if (aSaveFileDialog.ShowDialog() == DialogResult.OK)
@@ -1267,7 +1267,7 @@ namespace TalreLor
             OpenFileDialog theOpenDialog = new OpenFileDialog();
             theOpenDialog.ShowReadOnly = true;
             theOpenDialog.ReadOnlyChecked = true;
-            theOpenDialog.InitialDirectory = Environment.SpecialFolder.MyPictures.ToString();
+            theOpenDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
             theOpenDialog.Filter = "Bilddateien (*.BMP;*.JPG;*.GIF;*.PNG)|*.BMP;*.JPG;*.GIF;*.PNG";
             theOpenDialog.FilterIndex = 1;
             theOpenDialog.Multiselect = false;
@@ -1292,7 +1292,7 @@ namespace TalreLor
             OpenFileDialog theOpenDialog = new OpenFileDialog();
             theOpenDialog.ShowReadOnly = true;
             theOpenDialog.ReadOnlyChecked = true;
-            theOpenDialog.InitialDirectory = Environment.SpecialFolder.MyPictures.ToString();
+            theOpenDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
             theOpenDialog.Filter = "Bilddateien (*.BMP;*.JPG;*.GIF;*.PNG)|*.BMP;*.JPG;*.GIF;*.PNG";
             theOpenDialog.FilterIndex = 1;
             theOpenDialog.Multiselect = false;
@@ -1510,6 +1510,11 @@ namespace TalreLor
             Bitmap cloneBmp = bmp.Clone(tmpRect, pF);
 
             Rectangle pArea = Rectangle.Round(e.PageSettings.PrintableArea);
+            // Mono leaves PrintableArea empty; the paper's own size, also portrait, serves then.
+            if (pArea.IsEmpty)
+            {
+                pArea = new Rectangle(0, 0, e.PageSettings.PaperSize.Width, e.PageSettings.PaperSize.Height);
+            }
             pArea.Width -= ptUpperLeft.X;
             pArea.Height -= ptUpperLeft.Y;
             // PrintableArea stays in portrait orientation, so width and height are swapped for
@@ -1896,6 +1901,7 @@ namespace TalreLor
 
         private void tSBOrdFront_Click(object sender, EventArgs e)
         {
+            bool bImgChange = false;
             IEnumerator msClass = project.GetEnumerator();
             while (msClass.MoveNext())
             {
@@ -1905,13 +1911,20 @@ namespace TalreLor
                     // Front gives the selected shapes nextOrderNo and back gives them 1.
                     // sortProject then restores a consecutive numbering.
                     aClass.setOrderNo(nextOrderNo);
+                    bImgChange = true;
                 }
             }
             sortProject();
+            panelMap.Invalidate();
+            if (bImgChange)
+            {
+                ProjectChanged(this, null, "", "");
+            }
         }
 
         private void tSBOrdBack_Click(object sender, EventArgs e)
         {
+            bool bImgChange = false;
             IEnumerator msClass = project.GetEnumerator();
             while (msClass.MoveNext())
             {
@@ -1919,9 +1932,15 @@ namespace TalreLor
                 if (aClass.ShapeSelected())
                 {
                     aClass.setOrderNo(1);
+                    bImgChange = true;
                 }
             }
             sortProject();
+            panelMap.Invalidate();
+            if (bImgChange)
+            {
+                ProjectChanged(this, null, "", "");
+            }
         }
 
         private void toolStripButtonFont_Click(object sender, EventArgs e)

@@ -141,6 +141,25 @@ namespace TalreLor
 		}
 
 		/// <summary>
+		/// Druckt einen einzelnen Auftrag im Layout der Auftragsübersicht über den Druckdialog,
+		/// ohne den Dialog der Druckoptionen. Kopf- und Fusszeile folgen den Layout-Einstellungen.
+		/// </summary>
+		/// <param name="nummer">Nr. des Auftrags</param>
+		/// <param name="auftrag">Der Auftrag</param>
+		public static void PrintAuftrag(int nummer, MiroZaAuftrag auftrag)
+		{
+			MiroZaPrinting myPrintingObject = new MiroZaPrinting();
+			myPrintingObject.projectAuftr = new Dictionary<int, MiroZaAuftrag>();
+			myPrintingObject.projectAuftr.Add(nummer, auftrag);
+			myPrintingObject.bPrintAuftr = true;
+			myPrintingObject.printDialogMain.Document = myPrintingObject.printDocumentProject;
+			if (myPrintingObject.printDialogMain.ShowDialog() == DialogResult.OK)
+			{
+				myPrintingObject.printDocumentProject.Print();
+			}
+		}
+
+		/// <summary>
 		/// Called once per printed page. The section flags bPD..bPA act as a cursor: a section
 		/// whose printer returns true keeps its flag set, so the next page resumes it. A section
 		/// that ends clears its flag and the next selected section starts on a fresh page.
@@ -1053,6 +1072,11 @@ namespace TalreLor
 			// up on the previous page. Width and height are swapped in landscape, since
 			// PrintableArea stays in portrait.
 			layoutRect = Rectangle.Round(e.PageSettings.PrintableArea);
+			// Mono leaves PrintableArea empty; the paper's own size, also portrait, serves then.
+			if (layoutRect.IsEmpty)
+			{
+				layoutRect = new Rectangle(0, 0, e.PageSettings.PaperSize.Width, e.PageSettings.PaperSize.Height);
+			}
 			layoutRect.Width = layoutRect.Width - pStart.X;
 			layoutRect.Height = layoutRect.Height - pStart.Y;
 			if(e.PageSettings.Landscape == true)

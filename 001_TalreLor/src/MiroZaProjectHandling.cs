@@ -173,7 +173,7 @@ namespace TalreLor
             set
             {
                 autosave = value;
-                timerSave.Enabled = autosave;
+                timerSave.Enabled = autosave || autoload;
             }
         }
 
@@ -186,7 +186,7 @@ namespace TalreLor
             set 
             {   
                 autoload = value;
-                timerSave.Enabled = autoload;
+                timerSave.Enabled = autosave || autoload;
             }
         }
 
@@ -940,7 +940,7 @@ namespace TalreLor
                 {
                     if (openFileDialog1.FileName != "")
                     {
-                        index = openFileDialog1.FileName.LastIndexOf("\\");
+                        index = openFileDialog1.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                         savedirectory = openFileDialog1.FileName.Remove(index);
                         OpenProject(openFileDialog1.FileName);
                     }
@@ -1075,7 +1075,7 @@ namespace TalreLor
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 projectname = saveFileDialog1.FileName;
-                index = saveFileDialog1.FileName.LastIndexOf("\\");
+                index = saveFileDialog1.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                 savedirectory = saveFileDialog1.FileName.Remove(index);
                 return Save();
             }
@@ -1129,7 +1129,7 @@ namespace TalreLor
                 {
                     string fileName = openFileDialog1.FileName;
 
-                    index =  openFileDialog1.FileName.LastIndexOf("\\");
+                    index =  openFileDialog1.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                     savedirectory = openFileDialog1.FileName.Remove(index);
                     
                     try

@@ -105,8 +105,9 @@ namespace MiroZaPro
             
             MiroZaSplashScreen.CloseForm();
             // Arguments not starting with "-" are joined with single spaces, so a path split at
-            // its spaces comes back whole: {"C:\Einsatz", "Nord.fsp"} gives " C:\Einsatz
-            // Nord.fsp". Flags may stand anywhere in the list, and unknown flags are ignored.
+            // its spaces comes back whole: {"C:\Einsatz", "Nord.fsp"} gives "C:\Einsatz
+            // Nord.fsp" once the leading space is cut off. Flags may stand anywhere in the list,
+            // and unknown flags are ignored.
             if (args.Length != 0)
             {
                 string tmp = "";
@@ -134,7 +135,7 @@ namespace MiroZaPro
                 }
                 if (tmp != "")
                 {
-                    mainProject.OpenProject(tmp);
+                    mainProject.OpenProject(tmp.Substring(1));
                 }
  
             }

@@ -1,0 +1,66 @@
+using System;
+using System.Windows.Forms;
+
+namespace TalreLor
+{
+    /// <summary>
+    /// Dialog für eine neue Einheit. Bei OK werden die Eingaben in das übergebene Element
+    /// geschrieben; mehrere Rufnamen werden durch ';' getrennt.
+    /// </summary>
+    public partial class MiroZaNewTaktElemDialog : Form
+    {
+        private MiroZaTaktischesElement element;
+        private string[] rufnamen;
+
+        /// <param name="element">Die neue Einheit, wird bei OK geändert</param>
+        /// <param name="rufnamen">Die Rufnamen, die es im Projekt schon gibt</param>
+        public MiroZaNewTaktElemDialog(ref MiroZaTaktischesElement element, string[] rufnamen)
+        {
+            InitializeComponent();
+            this.element = element;
+            this.rufnamen = rufnamen;
+
+            cBOrganisation.Items.AddRange(Enum.GetNames(typeof(MiroZaEnumOrg)));
+            cBStatus.Items.AddRange(Enum.GetNames(typeof(MiroZaEnumStatus)));
+
+            tBRufname.Text = element.Rufname;
+            cBOrganisation.Text = element.Organisation;
+            tBOrt.Text = element.Ort;
+            tBErreichbarkeit.Text = element.Erreichbarkeit;
+            nUDFue.Value = element.Staerke.Fuehrer;
+            nUDUfue.Value = element.Staerke.Unterfuehrer;
+            nUDHe.Value = element.Staerke.Helfer;
+            cBStatus.SelectedItem = element.Status.ToString();
+        }
+
+        private void tBRufname_TextChanged(object sender, EventArgs e)
+        {
+            // Ein vorhandener Rufname bekommt beim Hinzufügen "_N" angehängt.
+            lVorhanden.Visible = false;
+            foreach (string rufname in tBRufname.Text.Split(';'))
+            {
+                if (Array.IndexOf(rufnamen, rufname.Trim()) >= 0)
+                {
+                    lVorhanden.Visible = true;
+                }
+            }
+        }
+
+        private void buttonOK_Click(object sender, EventArgs e)
+        {
+            // Rufname und Stärke schreiben nur bei Änderung eine Zeile in den Verlauf. Der Status
+            // wird über das Feld gesetzt, da die Eigenschaft nach der Uhrzeit fragt.
+            if (tBRufname.Text != element.Rufname)
+            {
+                element.Rufname = tBRufname.Text;
+            }
+            element.Organisation = cBOrganisation.Text;
+            element.Ort = tBOrt.Text;
+            element.Erreichbarkeit = tBErreichbarkeit.Text;
+            element.Staerke.Fuehrer = (int)nUDFue.Value;
+            element.Staerke.Unterfuehrer = (int)nUDUfue.Value;
+            element.Staerke.Helfer = (int)nUDHe.Value;
+            element.status = (MiroZaEnumStatus)Enum.Parse(typeof(MiroZaEnumStatus), (string)cBStatus.SelectedItem);
+        }
+    }
+}

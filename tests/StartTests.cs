@@ -1,0 +1,18 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MiroZaTests
+{
+    public class StartTests
+    {
+        /// <summary>
+        /// Die Lizenzprüfung bleibt in Kraft: der Stand-in findet keinen Stick, auch mit -active.
+        /// </summary>
+        [Fact]
+        public void LicenceStickIsNeverFound()
+        {
+            Assert.False(MiroZaPro.UsbStick.checkUsbStick("Vid_04e8&Pid_0111", true, false));
+        }
+    }
+}
