@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using TalreLor;
 using Xunit;
@@ -32,8 +33,6 @@ namespace MiroZaTests
                 auftraege.Dictionary = project.Auftreage;
                 auftraege.TactElements = project.TacticalElements;
             };
-            project.MainProjectSaving += (s, b) => { };
-            project.MainProjectRO += (s, b) => { };
             form.Controls.Add(auftraege);
             form.Show();
         }
@@ -143,6 +142,20 @@ namespace MiroZaTests
         }
 
         [Fact]
+        public void StatusUebermittelt_StampsTimeOut()
+        {
+            MiroZaAuftrag auftrag = Order("x", MiroZaEnumAuftrStatus.Erstellt);
+            auftrag.Eingang = auftrag.Ausgang = DateTime.Now.AddHours(-2);
+            List.Items[0].Selected = true;
+            Call(auftraege, "tSBBearbeiten_Click", null, EventArgs.Empty);
+
+            Field<ComboBox>(Details, "cBStatus").SelectedItem = "Übermittelt";
+            Save(Details);
+
+            Assert.True(project.Auftreage[1].Ausgang > DateTime.Now.AddMinutes(-5));
+        }
+
+        [Fact]
         public void CancelEdit_LeavesOrderAndShowsItAgain()
         {
             Order("alt", MiroZaEnumAuftrStatus.Erstellt);
@@ -242,10 +255,13 @@ namespace MiroZaTests
             MiroZaAuftrag auftrag = Order("sichern", MiroZaEnumAuftrStatus.in_Arbeit);
             auftrag.Empfaenger.Add(Unit("A"));
             string file = Path.Combine(Path.GetTempPath(), "auftraege_" + Guid.NewGuid() + ".fsp");
-            project.ProjectName = file;
             try
             {
-                Assert.True(project.Save());
+                // Wie Save(), aber ohne dessen Sicherungskopie im Benutzerordner
+                using (FileStream fs = new FileStream(file, FileMode.Create))
+                {
+                    new BinaryFormatter().Serialize(fs, project.ProjectObjects);
+                }
                 MiroZaProjectHandling reopened = new MiroZaProjectHandling();
                 reopened.MainProjectChanged += (s, n) => { };
                 reopened.MainProjectRO += (s, b) => { };

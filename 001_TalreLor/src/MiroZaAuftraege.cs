@@ -106,6 +106,12 @@ namespace TalreLor
                     AuftragChanged(this, e);
                 }
             }
+            else
+            {
+                // Abbrechen verwirft die Eingaben: die Auswahl unten zeigt den Auftrag neu an.
+                miroZaAuftrDetails1.Clear();
+                lVAuftraege.SelectedItems.Clear();
+            }
             // This reverses the locking done when editing started.
             miroZaAuftrDetails1.LockForm = true;
             lVAuftraege.Enabled = true;

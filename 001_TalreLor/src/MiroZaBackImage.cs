@@ -300,11 +300,12 @@ namespace TalreLor
 		public void rotateShape()
 		{
 			// The image is rotated in place by 90 degrees, which swaps width and height and
-			// changes getRect. The source is rotated too, so a later resize keeps the orientation.
+			// changes getRect. The source is rotated too, so a later resize keeps the orientation;
+			// before the first resize both are one object, which must be turned only once.
 			this.theImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
 			//Hack um Resize richtig zu machen
-			if (this.originalImage != null) 
+			if (this.originalImage != null && this.originalImage != this.theImage) 
 			{
 				this.originalImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
 			}

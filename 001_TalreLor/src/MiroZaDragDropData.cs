@@ -27,6 +27,9 @@ namespace TalreLor
         /// Rufname der übergeordneten Einheit, oder Knoten mit ":node"
         /// </summary>
         public string RufnameParent;
+        /// <summary>
+        /// Zeichengröße der Lagekarte, von MainForm gesetzt
+        /// </summary>
         public float imgSize;
         /// <summary>
         /// Pfad des gezogenen Knotens im Projektbaum

@@ -164,6 +164,9 @@ namespace TalreLor
             }
             lVEtb.EndUpdate();
             lVEtb.Refresh();
+            // Mono raises no SelectedIndexChanged when the items are cleared, so the detail pane
+            // is brought in line with the (now empty) selection here.
+            lVEtb_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
         /// <summary>

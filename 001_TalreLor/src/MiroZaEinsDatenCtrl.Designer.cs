@@ -219,7 +219,7 @@ namespace TalreLor
             // MiroZaEinsDatenCtrl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.lTitel);
             this.Controls.Add(this.tBTitel);
             this.Controls.Add(this.lOrt);

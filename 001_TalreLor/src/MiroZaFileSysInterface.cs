@@ -61,9 +61,10 @@ namespace TalreLor
 
             foreach (string aDrive in allDrives)
             {
-                // "C:\" becomes "C:". Name equals Text so that Find and ContainsKey can locate
-                // drives by that key.
-                theNode = tVFileSys.Nodes.Add(aDrive.Trim('\\'));
+                // "C:\" becomes "C:", and the Linux root "/" becomes "", so that FullPath gives
+                // "\home\..." and not "/\home\..." (a UNC path to Mono). Name equals Text so that
+                // Find and ContainsKey can locate drives by that key.
+                theNode = tVFileSys.Nodes.Add(aDrive.TrimEnd('\\', '/'));
                 theNode.Name = theNode.Text;
 
                 // A: gets no subdirectory scan and no drive image.
@@ -91,7 +92,7 @@ namespace TalreLor
 
             foreach (string aDrive in allDrives)
             {
-                theNode = new TreeNode(aDrive.Trim('\\'));
+                theNode = new TreeNode(aDrive.TrimEnd('\\', '/'));
                 theNode.Name = theNode.Text;
                 
                 if (!tVFileSys.Nodes.ContainsKey(theNode.Text))
@@ -171,7 +172,7 @@ namespace TalreLor
                     File.Extension != ".bmp" && File.Extension != ".png")
                     continue;
 
-                string name = File.ToString();
+                string name = File.Name;
                 lVFiles.Items.Add(name, i);
                 image = MiroZaFunctions.ImageFromFile (File.FullName);
                 if (image != null)
@@ -195,7 +196,8 @@ namespace TalreLor
             TreeNode[] temps = null;
             // "D:\Bilder\Karten" is matched as "D:", then "Bilder" below it, then "Karten". A
             // segment that is not found is skipped, and the search goes on from the last match.
-            foreach (string pathnode in path.Split('\\'))
+            // "/" also separates, so a Linux path "/home/Bilder" is matched as "home", "Bilder".
+            foreach (string pathnode in path.Split(new char[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 if (temp == null)
                 {

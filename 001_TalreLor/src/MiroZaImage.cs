@@ -198,8 +198,9 @@ namespace TalreLor
     public void rotateShape()
     {
       // Rotates the current image and the original together so a later resize keeps the rotation.
+      // Before the first resize both are one object, which must be turned only once.
       this.theImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
-      if(originalImage != null)
+      if(originalImage != null && originalImage != theImage)
         originalImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
     }
 

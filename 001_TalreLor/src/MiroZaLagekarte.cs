@@ -1908,8 +1908,9 @@ namespace TalreLor
                 IFSoftGraphics aClass = (IFSoftGraphics)msClass.Current;
                 if (aClass.ShapeSelected())
                 {
-                    // Front gives the selected shapes nextOrderNo and back gives them 1.
-                    // sortProject then restores a consecutive numbering.
+                    // Front gives the selected shapes nextOrderNo and back gives them 0, so
+                    // neither ties with a renumbered shape. sortProject then restores a
+                    // consecutive numbering.
                     aClass.setOrderNo(nextOrderNo);
                     bImgChange = true;
                 }
@@ -1931,7 +1932,7 @@ namespace TalreLor
                 IFSoftGraphics aClass = (IFSoftGraphics)msClass.Current;
                 if (aClass.ShapeSelected())
                 {
-                    aClass.setOrderNo(1);
+                    aClass.setOrderNo(0);
                     bImgChange = true;
                 }
             }

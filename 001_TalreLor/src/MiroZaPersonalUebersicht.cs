@@ -331,7 +331,7 @@ namespace TalreLor
                             if (showSubElem)
                             {
                                 // The node itself is excluded, and every descendant passes.
-                                if ((a.Value.Status.ToString() == Filter || Filter == "Alle") && a.Key.StartsWith(selectedtreenode) && a.Key != selectedtreenode)
+                                if ((a.Value.Status.ToString() == Filter || Filter == "Alle") && a.Key.StartsWith(selectedtreenode + "\\"))
                                 {
                                     path = a.Key.Replace(selectedtreenode, "");
                                     // Gives the depth below the node. With node "1 - Personal\A"

@@ -95,6 +95,7 @@ namespace TalreLor
         private MiroZaEinsatzdaten eData;
         private MiroZaStaerke gStaerke;
         private int gAgt;
+        private bool textInPoints;
 
         public MiroZaPrinting ()
 		{
@@ -167,6 +168,14 @@ namespace TalreLor
 		private void PrintManager(object sender,System.Drawing.Printing.PrintPageEventArgs e)
 		{
 			g = e.Graphics;
+			// On a printer Mono places text in points whatever the page unit, and keeps the
+			// graphics from page to page. Points scaled by 0.72 put lines and text on the same
+			// 1/100 inch.
+			if (textInPoints)
+			{
+				g.PageUnit = GraphicsUnit.Point;
+				g.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+			}
 			// e.HasMorePages is false on entry. A section runs only while it is still false, so at
 			// most one section draws onto any page.
 			if ((bPD == true) && (e.HasMorePages == false))
@@ -1076,6 +1085,7 @@ namespace TalreLor
 			if (layoutRect.IsEmpty)
 			{
 				layoutRect = new Rectangle(0, 0, e.PageSettings.PaperSize.Width, e.PageSettings.PaperSize.Height);
+				textInPoints = !printDocumentProject.PrintController.IsPreview;
 			}
 			layoutRect.Width = layoutRect.Width - pStart.X;
 			layoutRect.Height = layoutRect.Height - pStart.Y;

@@ -215,7 +215,9 @@ namespace TalreLor
             }
         }
         
-        [Category("Status")]
+        // The trailing space keeps Mono's PropertyGrid from dropping a category named like the
+        // Status property.
+        [Category("Status ")]
         [Description("aktueller Status der Einheit")]
         public MiroZaEnumStatus Status
         {
@@ -255,7 +257,7 @@ namespace TalreLor
         /// Writing this directly changes the time without a log entry. Only the Status setter
         /// records changes.
         /// </summary>
-        [Category("Status")]
+        [Category("Status ")]
         [Description("Zeitpunkt des letzten Status-Wechsels.")]
         [ReadOnly(true)]
         public DateTime Zeitpunkt

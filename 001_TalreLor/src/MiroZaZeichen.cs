@@ -33,7 +33,6 @@ namespace TalreLor
         public Image BildDatei
         {
             get { return bilddatei; }
-            set { bilddatei = value; }
         }
 
         /// <summary>
@@ -42,25 +41,22 @@ namespace TalreLor
         public string BildName
         {
             get { return bildname; }
-            set { bildname = value; }
         }
 
         /// <summary>
-        /// Organisation des Zeichens
+        /// Organisation des Zeichens, Sonstige wenn die Bibliothek keine nennt
         /// </summary>
         public MiroZaEnumOrg Organisation
         {
             get { return organisation; }
-            set { organisation = value; }
         }
 
         /// <summary>
-        /// Bezeichnung der Organisation
+        /// Bezeichnung der Organisation, wird in eine neue Einheit übernommen (außer bei Sonstige)
         /// </summary>
         public string BezOrganisation
         {
             get { return bezorganisation; }
-            set { bezorganisation = value; }
         }
     }
 }

@@ -1,0 +1,301 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using TalreLor;
+using Xunit;
+
+namespace MiroZaTests
+{
+    /// <summary>
+    /// Projektdateien, Import, Autospeichern/Autoladen und Drucken (Issue 8), über
+    /// MiroZaProjectHandling und MiroZaPrinting so verbunden wie im MainForm.
+    /// </summary>
+    public class ProjectTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "ProjectTests_" + Guid.NewGuid().ToString("N"));
+        private readonly List<MiroZaProjectHandling> projects = new List<MiroZaProjectHandling>();
+
+        public ProjectTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            foreach (MiroZaProjectHandling p in projects)
+            {
+                p.AutoSave = p.AutoLoad = false;
+            }
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        /// <summary>
+        /// Projekt mit den Ereignissen wie im MainForm; MainProjectRO schaltet wie
+        /// mainProject_MainProjectRO den Modus aus, der nicht passt.
+        /// </summary>
+        private MiroZaProjectHandling NewProject()
+        {
+            MiroZaProjectHandling p = new MiroZaProjectHandling();
+            p.MainProjectChanged += (s, name) => { };
+            p.MainProjectSaving += (s, saving) => { };
+            p.MainProjectRO += (s, ro) => { if (ro) p.AutoSave = false; else p.AutoLoad = false; };
+            projects.Add(p);
+            return p;
+        }
+
+        /// <summary>
+        /// Einheit, Form auf der Lagekarte, ETB-Eintrag, Notiz, Auftrag und Einsatzdaten.
+        /// </summary>
+        private static void Fill(MiroZaProjectHandling p)
+        {
+            p.TacticalElements.Add("1 - Personal\\FüTrp", new MiroZaTaktischesElement(new MiroZaZeichen("FüTrp", new Bitmap(8, 8)), 1, new Point(5, 5), 1f));
+            p.AddGraphicalElement(new MiroZaRect(new Rectangle(10, 10, 50, 30), Color.Red, 2f, 1));
+            p.AddEtbEntry(new MiroZaEtbEintrag("Lage erkundet"));
+            p.AddNotice(new MiroZaNotiz(default(MiroZaEnumNotizTitel), "Hydrant defekt", DateTime.Now));
+            MiroZaAuftrag auftrag = new MiroZaAuftrag();
+            auftrag.Inhalt = "Wasserversorgung aufbauen";
+            p.AddAuftrag(auftrag);
+            p.Einsatzdaten.Einsatztitel = "Brand Lager";
+        }
+
+        private string SavedProject(string name, bool filled = true)
+        {
+            MiroZaProjectHandling p = NewProject();
+            if (filled)
+            {
+                Fill(p);
+            }
+            p.ProjectName = Path.Combine(dir, name);
+            Assert.True(p.Save());
+            p.newProject();
+            return Path.Combine(dir, name);
+        }
+
+        /// <summary>
+        /// Bedient den nächsten offenen Dialog der Klasse typeName, sobald dessen modale Schleife läuft.
+        /// </summary>
+        private static void OnDialog(string typeName, Action<Form> act)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            t.Interval = 50;
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == typeName && x.Visible);
+                if (f != null)
+                {
+                    t.Stop();
+                    act(f);
+                }
+            };
+            t.Start();
+        }
+
+        /// <summary>
+        /// Trägt im Dateidialog von Mono den vollen Pfad ein und bestätigt.
+        /// </summary>
+        private static void ChooseFile(string path)
+        {
+            OnDialog("DialogForm", f =>
+            {
+                ComboBox box = Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                box.Text = path;
+                ((Button)f.AcceptButton).PerformClick();
+            });
+        }
+
+        private static IEnumerable<Control> Descendants(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void SaveAsAndOpen_KeepEveryPart()
+        {
+            MiroZaProjectHandling p = NewProject();
+            Fill(p);
+            string file = Path.Combine(dir, "Einsatz.fsp");
+            ChooseFile(file);
+            Assert.True(p.SaveAs());
+            Assert.Equal(dir, p.SaveDirectory);
+            Assert.True(File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "backup.fsp")));
+            p.newProject();
+
+            MiroZaProjectHandling q = NewProject();
+            ChooseFile(file);
+            q.OpenProject();
+
+            Assert.Equal("sceptros - " + file, q.setTitle());
+            Assert.Equal("FüTrp", q.TacticalElements["1 - Personal\\FüTrp"].Rufname);
+            Assert.IsType<MiroZaRect>(q.GraphicalMapObjects.Cast<object>().Single());
+            Assert.Equal("Lage erkundet", q.EinsatzTageBuch.Values.Single().Inhalt);
+            Assert.Equal("Hydrant defekt", q.ProjectNotice.Values.Single().Text);
+            Assert.Equal("Wasserversorgung aufbauen", q.Auftreage.Values.Single().Inhalt);
+            Assert.Equal("Brand Lager", q.Einsatzdaten.Einsatztitel);
+        }
+
+        [Fact]
+        public void OpenInvalidFile_SaysNoValidProject()
+        {
+            string file = Path.Combine(dir, "kaputt.fsp");
+            File.WriteAllText(file, "kein Projekt");
+            MiroZaProjectHandling p = NewProject();
+            string message = null;
+            OnDialog("MessageBoxForm", f =>
+            {
+                message = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                f.Close();
+            });
+
+            p.OpenProject(file);
+
+            Assert.StartsWith("Die Datei ist kein gültiges Projekt", message);
+            Assert.Null(p.ProjectName);
+        }
+
+        [Fact]
+        public void Title_MarksUnsavedChanges()
+        {
+            MiroZaProjectHandling p = NewProject();
+            p.AddEtbEntry(new MiroZaEtbEintrag("Alarm"));
+            Assert.Equal("sceptros- Unbenannt*", p.setTitle());
+            p.ProjectName = Path.Combine(dir, "Einsatz.fsp");
+            p.Save();
+            Assert.Equal("sceptros - " + p.ProjectName, p.setTitle());
+        }
+
+        [Fact]
+        public void AutoLoad_ReloadsReadOnlyProject()
+        {
+            string file = SavedProject("Einsatz.fsp");
+            string empty = SavedProject("Leer.fsp", false);
+            // Eine andere Station hält die Datei wie beim Speichern zum Schreiben offen.
+            using (FileStream other = new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
+            {
+                MiroZaProjectHandling reader = NewProject();
+                reader.OpenProject(file);
+                Assert.Equal("sceptros - " + file + " (Lesemodus)", reader.setTitle());
+                reader.AutoLoad = true;
+                reader.TimerIntervall = 100;
+
+                byte[] newer = File.ReadAllBytes(empty);
+                other.SetLength(0);
+                other.Write(newer, 0, newer.Length);
+                other.Flush();
+
+                WaitFor(() => reader.EinsatzTageBuch.Count == 0);
+            }
+        }
+
+        [Fact]
+        public void AutoSave_StillSavesAfterWritableProjectIsOpened()
+        {
+            string file = SavedProject("Einsatz.fsp");
+            MiroZaProjectHandling p = NewProject();
+            p.AutoSave = true;
+            p.TimerIntervall = 100;
+            p.OpenProject(file);
+
+            p.AddEtbEntry(new MiroZaEtbEintrag("Nachalarmierung"));
+
+            WaitFor(() => !p.ProjectChanged);
+        }
+
+        [Fact]
+        public void RecentProjects_KeepFourNewestFirst()
+        {
+            // Nur im Speicher: die Liste beginnt leer, die Einstellungen werden nicht gespeichert.
+            object settings = typeof(MiroZaPro.MainForm).Assembly.GetType("MiroZaPro.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings.GetType().GetProperty("Item", new[] { typeof(string) }).SetValue(settings, new System.Collections.ArrayList(), new object[] { "LastProjectU" });
+            OnDialog("MessageBoxForm", f => f.Close());
+            MiroZaPro.MainForm form = new MiroZaPro.MainForm(new string[0]);
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            MiroZaProjectHandling project = (MiroZaProjectHandling)typeof(MiroZaPro.MainForm).GetField("mainProject", flags).GetValue(form);
+            MethodInfo save = typeof(MiroZaPro.MainForm).GetMethod("speichernToolStripMenuItem_Click", flags);
+
+            for (int i = 1; i <= 5; i++)
+            {
+                project.ProjectName = Path.Combine(dir, i + ".fsp");
+                save.Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+
+            ToolStripMenuItem recent = (ToolStripMenuItem)typeof(MiroZaPro.MainForm).GetField("lastProjtoolStripMenuItem", flags).GetValue(form);
+            Assert.Equal(new[] { "5", "4", "3", "2" }, recent.DropDownItems.Cast<ToolStripItem>().Select(x => Path.GetFileNameWithoutExtension(x.Text)));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Import_AddsChosenPartsFramedByDiaryEntries()
+        {
+            string source = SavedProject("Quelle.fsp");
+            MiroZaProjectHandling p = NewProject();
+            p.AddEtbEntry(new MiroZaEtbEintrag("Eigener Eintrag"));
+            p.ProjectName = Path.Combine(dir, "Ziel.fsp");
+            p.Save();
+            ChooseFile(source);
+            OnDialog("MirozaImportOptDialog", f =>
+            {
+                MirozaImportOptDialog opt = (MirozaImportOptDialog)f;
+                opt.cBKarte.Checked = false;
+                opt.cBNotiz.Checked = false;
+                opt.AcceptButton.PerformClick();
+            });
+
+            p.ImportProject();
+
+            Assert.Equal(new[] { "Eigener Eintrag", "Projekt- Import gestartet", "Lage erkundet", "Import erfolgreich abgeschlossen" },
+                         p.EinsatzTageBuch.Values.Select(e => e.Inhalt));
+            // Ohne Lagekarte kommen die Einheiten nur ins Personal.
+            Assert.Equal(0, p.TacticalElements["1 - Personal\\FüTrp"].getMapId());
+            Assert.Empty(p.GraphicalMapObjects);
+            Assert.Empty(p.ProjectNotice);
+            Assert.Equal("Wasserversorgung aufbauen", p.Auftreage.Values.Single().Inhalt);
+        }
+
+        [Fact]
+        public void PrintPreview_RendersEverySectionAndEnds()
+        {
+            MiroZaProjectHandling p = NewProject();
+            Fill(p);
+            PrintDocument doc = null;
+            OnDialog("MiroZaPrintOptDialog", f =>
+            {
+                MiroZaPrintOptDialog opt = (MiroZaPrintOptDialog)f;
+                foreach (CheckBox c in new[] { opt.CBEinsatzdaten, opt.cBLagekarte, opt.cBPersonal, opt.cBEtb, opt.cBAuftraege, opt.cBKopf, opt.cBFuss })
+                {
+                    c.Checked = true;
+                }
+                opt.DialogResult = DialogResult.OK;
+            });
+            OnDialog("PrintPreviewDialog", f =>
+            {
+                doc = ((PrintPreviewDialog)f).Document;
+                f.Close();
+            });
+
+            int agt;
+            MiroZaPrinting.PrintPreview(p.ProjectName, p.ProjectObjects, p.getStaerke(out agt), agt);
+
+            PreviewPrintController pages = new PreviewPrintController();
+            doc.PrintController = pages;
+            doc.Print();
+            Assert.True(pages.GetPreviewPageInfo().Length >= 5);
+        }
+    }
+}
