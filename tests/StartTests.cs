@@ -1,5 +1,9 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using TalreLor;
 using Xunit;
 
 // Mono's Windows Forms hangs with several UI threads: the test classes run one after another.
@@ -9,6 +13,58 @@ namespace MiroZaTests
 {
     public class StartTests
     {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>
+        /// Start mit einem Projektpfad, der an seinen Leerzeichen in Argumente zerfällt: das
+        /// Hauptfenster hat alle Reiter und öffnet das Projekt; die Lizenzmeldung kommt trotzdem.
+        /// </summary>
+        [Fact]
+        public void StartShowsAllTabsAndOpensTheProjectOfTheArguments()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "Start " + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "Einsatz Nord.fsp");
+            MiroZaProjectHandling saved = new MiroZaProjectHandling();
+            saved.MainProjectChanged += (s, n) => { };
+            saved.MainProjectSaving += (s, b) => { };
+            saved.MainProjectRO += (s, b) => { };
+            saved.ProjectName = file;
+            saved.AddEtbEntry(new MiroZaEtbEintrag("Lage erkundet"));
+            Assert.True(saved.Save());
+
+            bool licenceMessage = false;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    licenceMessage = true;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            MiroZaPro.MainForm form = new MiroZaPro.MainForm(("-active " + file).Split(' '));
+            timer.Stop();
+
+            Assert.True(licenceMessage);
+            MiroZaProjectHandling project = (MiroZaProjectHandling)typeof(MiroZaPro.MainForm).GetField("mainProject", Private).GetValue(form);
+            Assert.Equal(file, project.ProjectName);
+            Assert.Equal("Lage erkundet", project.EinsatzTageBuch.Values.Single().Inhalt);
+            Assert.Equal(new[] { "Lagekarte", "Personal", "Einsatztagebuch", "Auftraege" }, Tabs(form, "tabControl1"));
+            Assert.Equal(new[] { "Projekt", "Bibliothek", "Datei" }, Tabs(form, "tabControlMain"));
+            form.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        private static string[] Tabs(Form form, string name)
+        {
+            TabControl tabs = (TabControl)typeof(MiroZaPro.MainForm).GetField(name, Private).GetValue(form);
+            return tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
+        }
+
         /// <summary>
         /// Die Lizenzprüfung bleibt in Kraft: der Stand-in findet keinen Stick, auch mit -active.
         /// </summary>

@@ -402,6 +402,16 @@ namespace TalreLor
             e.IsInputKey = true;
         }
 
+        /// <summary>
+        /// Mono's Invalidate(true) reaches only the direct children, and the map panel lies one
+        /// level deeper, so it is invalidated here.
+        /// </summary>
+        protected override void OnInvalidated(InvalidateEventArgs e)
+        {
+            base.OnInvalidated(e);
+            panelMap.Invalidate();
+        }
+
         private void MiroZaLagekarte_Resize(object sender, EventArgs e)
         {
             panelMap.Location = new Point(panelMap.Location.X, toolStripLagekarte.Bottom + 3);
