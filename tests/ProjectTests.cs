@@ -78,30 +78,11 @@ namespace MiroZaTests
         }
 
         /// <summary>
-        /// Bedient den nächsten offenen Dialog der Klasse typeName, sobald dessen modale Schleife läuft.
-        /// </summary>
-        private static void OnDialog(string typeName, Action<Form> act)
-        {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
-            t.Interval = 50;
-            t.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == typeName && x.Visible);
-                if (f != null)
-                {
-                    t.Stop();
-                    act(f);
-                }
-            };
-            t.Start();
-        }
-
-        /// <summary>
         /// Trägt im Dateidialog von Mono den vollen Pfad ein und bestätigt.
         /// </summary>
         private static void ChooseFile(string path)
         {
-            OnDialog("DialogForm", f =>
+            Dialogs.OnDialog("DialogForm", f =>
             {
                 ComboBox box = Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                 box.Text = path;
@@ -157,7 +138,7 @@ namespace MiroZaTests
             File.WriteAllText(file, "kein Projekt");
             MiroZaProjectHandling p = NewProject();
             string message = null;
-            OnDialog("MessageBoxForm", f =>
+            Dialogs.OnDialog("MessageBoxForm", f =>
             {
                 message = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                 f.Close();
@@ -223,7 +204,7 @@ namespace MiroZaTests
             // Nur im Speicher: die Liste beginnt leer, die Einstellungen werden nicht gespeichert.
             object settings = typeof(MiroZaPro.MainForm).Assembly.GetType("MiroZaPro.Properties.Settings").GetProperty("Default").GetValue(null);
             settings.GetType().GetProperty("Item", new[] { typeof(string) }).SetValue(settings, new System.Collections.ArrayList(), new object[] { "LastProjectU" });
-            OnDialog("MessageBoxForm", f => f.Close());
+            Dialogs.OnDialog("MessageBoxForm", f => f.Close());
             MiroZaPro.MainForm form = new MiroZaPro.MainForm(new string[0]);
             BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
             MiroZaProjectHandling project = (MiroZaProjectHandling)typeof(MiroZaPro.MainForm).GetField("mainProject", flags).GetValue(form);
@@ -249,7 +230,7 @@ namespace MiroZaTests
             p.ProjectName = Path.Combine(dir, "Ziel.fsp");
             p.Save();
             ChooseFile(source);
-            OnDialog("MirozaImportOptDialog", f =>
+            Dialogs.OnDialog("MirozaImportOptDialog", f =>
             {
                 MirozaImportOptDialog opt = (MirozaImportOptDialog)f;
                 opt.cBKarte.Checked = false;
@@ -274,7 +255,7 @@ namespace MiroZaTests
             MiroZaProjectHandling p = NewProject();
             Fill(p);
             PrintDocument doc = null;
-            OnDialog("MiroZaPrintOptDialog", f =>
+            Dialogs.OnDialog("MiroZaPrintOptDialog", f =>
             {
                 MiroZaPrintOptDialog opt = (MiroZaPrintOptDialog)f;
                 foreach (CheckBox c in new[] { opt.CBEinsatzdaten, opt.cBLagekarte, opt.cBPersonal, opt.cBEtb, opt.cBAuftraege, opt.cBKopf, opt.cBFuss })
@@ -283,7 +264,7 @@ namespace MiroZaTests
                 }
                 opt.DialogResult = DialogResult.OK;
             });
-            OnDialog("PrintPreviewDialog", f =>
+            Dialogs.OnDialog("PrintPreviewDialog", f =>
             {
                 doc = ((PrintPreviewDialog)f).Document;
                 f.Close();

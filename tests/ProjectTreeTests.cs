@@ -127,24 +127,6 @@ namespace MiroZaTests
             row.GetType().GetMethod("SetValue").Invoke(row, new object[] { value, null });
         }
 
-        /// <summary>
-        /// Führt act mit dem nächsten sichtbaren Dialog des Typs typeName aus.
-        /// </summary>
-        private static void OnDialog(string typeName, Action<Form> act)
-        {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
-            t.Interval = 50;
-            t.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == typeName && x.Visible);
-                if (f != null)
-                {
-                    t.Stop();
-                    act(f);
-                }
-            };
-            t.Start();
-        }
 
         private List<MiroZaEtbEintrag> Diary
         {
@@ -190,7 +172,7 @@ namespace MiroZaTests
         public void DropOnOwnSubUnitIsRefused()
         {
             string caption = null;
-            OnDialog("MessageBoxForm", f =>
+            Dialogs.OnDialog("MessageBoxForm", f =>
             {
                 caption = f.Text;
                 f.Close();
@@ -220,7 +202,7 @@ namespace MiroZaTests
         public void StatusEditAsksForTimeAndHandsStatusOn()
         {
             Click(Hlf);
-            OnDialog("MiroZaZeitEingabe", f => ((Button)f.AcceptButton).PerformClick());
+            Dialogs.OnDialog("MiroZaZeitEingabe", f => ((Button)f.AcceptButton).PerformClick());
 
             Edit("Status", MiroZaEnumStatus.Anfahrt);
 
@@ -233,7 +215,7 @@ namespace MiroZaTests
         public void StaerkeEditOpensInputAndReportsOldAndNewStrength()
         {
             Click(Hlf2 + "\\Trupp B");
-            OnDialog("MiroZaStaerkeEingabe", f =>
+            Dialogs.OnDialog("MiroZaStaerkeEingabe", f =>
             {
                 f.Controls["tBFue"].Text = "1";
                 f.Controls["tBUfue"].Text = "2";
@@ -251,7 +233,7 @@ namespace MiroZaTests
         public void CancelledStaerkeInputReportsNothing()
         {
             Click(Hlf2 + "\\Trupp B");
-            OnDialog("MiroZaStaerkeEingabe", f =>
+            Dialogs.OnDialog("MiroZaStaerkeEingabe", f =>
             {
                 f.Controls["tBHe"].Text = "5";
                 ((Button)f.CancelButton).PerformClick();

@@ -33,7 +33,7 @@ namespace MiroZaTests
             saved.AddEtbEntry(new MiroZaEtbEintrag("Lage erkundet"));
             Assert.True(saved.Save());
 
-            bool licenceMessage = false;
+            string messages = "";
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
@@ -41,7 +41,7 @@ namespace MiroZaTests
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 if (box != null)
                 {
-                    licenceMessage = true;
+                    messages += box.GetType().GetField("msgbox_text", Private).GetValue(box);
                     box.Close();
                 }
             };
@@ -49,7 +49,7 @@ namespace MiroZaTests
             MiroZaPro.MainForm form = new MiroZaPro.MainForm(("-active " + file).Split(' '));
             timer.Stop();
 
-            Assert.True(licenceMessage);
+            Assert.Equal("Keine Lizenz vorhanden!", messages);
             MiroZaProjectHandling project = (MiroZaProjectHandling)typeof(MiroZaPro.MainForm).GetField("mainProject", Private).GetValue(form);
             Assert.Equal(file, project.ProjectName);
             Assert.Equal("Lage erkundet", project.EinsatzTageBuch.Values.Single().Inhalt);
