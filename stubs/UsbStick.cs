@@ -12,8 +12,8 @@ namespace MiroZaPro
         /// Sucht den Lizenzstick mit der Geräte-Id; der Stand-in findet keinen.
         /// </summary>
         /// <param name="id">Geräte-Id (Vid/Pid) des Sticks</param>
-        /// <param name="active">Suche aktiv</param>
-        /// <param name="debug">Debug-Ausgaben</param>
+        /// <param name="active">vom Stand-in nicht ausgewertet</param>
+        /// <param name="debug">vom Stand-in nicht ausgewertet</param>
         /// <returns>immer false</returns>
         public static bool checkUsbStick(string id, bool active, bool debug)
         {

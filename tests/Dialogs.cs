@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using TalreLor;
 
 namespace MiroZaTests
 {
@@ -26,6 +28,21 @@ namespace MiroZaTests
                 }
             };
             t.Start();
+        }
+
+        /// <summary>
+        /// Wartet, bis der Startbildschirm des MainForm auf seinem eigenen Thread geschlossen ist:
+        /// ein zweiter UI-Thread lässt unter Mono spätere Tests hängen. CloseForm wird wiederholt,
+        /// weil der erste Aufruf vor dem Anlegen des Fensters kommen kann.
+        /// </summary>
+        public static void AwaitSplashClosed()
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (Application.OpenForms.OfType<MiroZaSplashScreen>().Any() && DateTime.Now < end)
+            {
+                MiroZaSplashScreen.CloseForm();
+                Thread.Sleep(50);
+            }
         }
     }
 }

@@ -132,7 +132,7 @@ namespace MiroZaTests
         }
 
         [Fact]
-        public void NewUnitDialogWritesEntriesWithoutAskingForTime()
+        public void NewUnitDialogWritesEntriesAndAsksForTheTimeOfAnotherStatus()
         {
             MiroZaTaktischesElement element = new MiroZaTaktischesElement(library.getZeichen("Stelle"), 1, Point.Empty, 1);
             using (MiroZaNewTaktElemDialog dlg = new MiroZaNewTaktElemDialog(ref element, new[] { "Stelle" }))
@@ -142,11 +142,13 @@ namespace MiroZaTests
                 Find<ComboBox>(dlg, "cBOrganisation").Text = "THW";
                 Find<NumericUpDown>(dlg, "nUDHe").Value = 4;
                 Find<ComboBox>(dlg, "cBStatus").SelectedItem = MiroZaEnumStatus.Anfahrt.ToString();
+                Dialogs.OnDialog("MiroZaZeitEingabe", f => ((Button)f.AcceptButton).PerformClick());
                 Find<Button>(dlg, "buttonOK").PerformClick();
             }
             Assert.Equal("THW", element.Organisation);
             Assert.Equal(4, element.Staerke.Gesamt);
             Assert.Equal(MiroZaEnumStatus.Anfahrt, element.Status);
+            Assert.Contains("Anfahrt (letzter Status", element.Verlauf);
         }
 
         [Fact]

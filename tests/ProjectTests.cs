@@ -206,6 +206,7 @@ namespace MiroZaTests
             settings.GetType().GetProperty("Item", new[] { typeof(string) }).SetValue(settings, new System.Collections.ArrayList(), new object[] { "LastProjectU" });
             Dialogs.OnDialog("MessageBoxForm", f => f.Close());
             MiroZaPro.MainForm form = new MiroZaPro.MainForm(new string[0]);
+            Dialogs.AwaitSplashClosed();
             BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
             MiroZaProjectHandling project = (MiroZaProjectHandling)typeof(MiroZaPro.MainForm).GetField("mainProject", flags).GetValue(form);
             MethodInfo save = typeof(MiroZaPro.MainForm).GetMethod("speichernToolStripMenuItem_Click", flags);

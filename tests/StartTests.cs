@@ -48,6 +48,7 @@ namespace MiroZaTests
             timer.Start();
             MiroZaPro.MainForm form = new MiroZaPro.MainForm(("-active " + file).Split(' '));
             timer.Stop();
+            Dialogs.AwaitSplashClosed();
 
             Assert.Equal("Keine Lizenz vorhanden!", messages);
             MiroZaProjectHandling project = (MiroZaProjectHandling)typeof(MiroZaPro.MainForm).GetField("mainProject", Private).GetValue(form);

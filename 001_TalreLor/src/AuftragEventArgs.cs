@@ -15,6 +15,9 @@ namespace TalreLor
         /// true bei "speichern", false bei "abbrechen"
         /// </summary>
         public bool Accept;
+        /// <summary>
+        /// Bemerkung für den ETB-Eintrag ("Empfänger: A,B")
+        /// </summary>
         public string Bemerkungen;
         /// <summary>
         /// Nr. des Auftrags, 0 für einen neuen Auftrag

@@ -53,7 +53,6 @@ namespace TalreLor
             this.lVAll.TabIndex = 2;
             this.lVAll.UseCompatibleStateImageBehavior = false;
             this.lVAll.View = System.Windows.Forms.View.List;
-            this.lVAll.DoubleClick += new System.EventHandler(this.bAdd_Click);
             // 
             // lVSelected
             // 
@@ -65,7 +64,6 @@ namespace TalreLor
             this.lVSelected.TabIndex = 5;
             this.lVSelected.UseCompatibleStateImageBehavior = false;
             this.lVSelected.View = System.Windows.Forms.View.List;
-            this.lVSelected.DoubleClick += new System.EventHandler(this.bRemove_Click);
             // 
             // bAdd
             // 

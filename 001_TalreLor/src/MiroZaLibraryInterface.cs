@@ -8,7 +8,7 @@ namespace TalreLor
 {
     /// <summary>
     /// Zeigt die Zeichen der Bibliothek (Bild und Name). Ein gezogenes Zeichen wird als
-    /// ListViewItem übergeben, die Drop-Ziele holen es über getZeichen.
+    /// ListViewItem übergeben, der ObjectDropped-Empfänger im Hauptfenster holt es über getZeichen.
     /// </summary>
     public partial class MiroZaLibraryInterface : UserControl
     {

@@ -153,7 +153,7 @@ namespace TalreLor
             this.cBPersuMap.Location = new System.Drawing.Point(100, 177);
             this.cBPersuMap.Name = "cBPersuMap";
             this.cBPersuMap.TabIndex = 14;
-            this.cBPersuMap.Text = "Auch in Personal";
+            this.cBPersuMap.Text = "Personal und Lagekarte";
             this.cBPersuMap.UseVisualStyleBackColor = true;
             // 
             // lVorhanden

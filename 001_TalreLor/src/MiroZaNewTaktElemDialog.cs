@@ -35,7 +35,8 @@ namespace TalreLor
 
         private void tBRufname_TextChanged(object sender, EventArgs e)
         {
-            // Ein vorhandener Rufname bekommt beim Hinzufügen "_N" angehängt.
+            // Ein vorhandener Rufname bekommt beim Hinzufügen "_N" angehängt (auch, wenn ein
+            // Schlüssel den Namen nur enthält).
             lVorhanden.Visible = false;
             foreach (string rufname in tBRufname.Text.Split(';'))
             {
@@ -48,8 +49,9 @@ namespace TalreLor
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            // Rufname und Stärke schreiben nur bei Änderung eine Zeile in den Verlauf. Der Status
-            // wird über das Feld gesetzt, da die Eigenschaft nach der Uhrzeit fragt.
+            // Der Rufname schreibt nur bei Änderung eine Verlaufszeile; die Stärke wird ohne
+            // Verlaufszeile gesetzt. Ein anderer Status geht über die Eigenschaft, die nach der
+            // Uhrzeit fragt und den Verlauf schreibt.
             if (tBRufname.Text != element.Rufname)
             {
                 element.Rufname = tBRufname.Text;
@@ -60,7 +62,11 @@ namespace TalreLor
             element.Staerke.Fuehrer = (int)nUDFue.Value;
             element.Staerke.Unterfuehrer = (int)nUDUfue.Value;
             element.Staerke.Helfer = (int)nUDHe.Value;
-            element.status = (MiroZaEnumStatus)Enum.Parse(typeof(MiroZaEnumStatus), (string)cBStatus.SelectedItem);
+            MiroZaEnumStatus status = (MiroZaEnumStatus)Enum.Parse(typeof(MiroZaEnumStatus), (string)cBStatus.SelectedItem);
+            if (status != element.Status)
+            {
+                element.Status = status;
+            }
         }
     }
 }

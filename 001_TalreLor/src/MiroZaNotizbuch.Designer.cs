@@ -100,7 +100,6 @@ namespace TalreLor
             this.tBText.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.tBText.Size = new System.Drawing.Size(244, 120);
             this.tBText.TabIndex = 4;
-            this.tBText.Enter += new System.EventHandler(this.tBText_Enter);
             // 
             // bHinzufuegen
             // 

@@ -87,11 +87,7 @@ namespace TalreLor
                 tBText.Text, dTPZeit.Value);
             EntryAdded(this, theNotiz);
             tBText.Text = "";
-        }
-
-        private void tBText_Enter(object sender, EventArgs e)
-        {
-            // A new note starts at the current time; the time can still be changed before adding.
+            // Die nächste Notiz beginnt mit der aktuellen Zeit.
             dTPZeit.Value = DateTime.Now;
         }
 
