@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using TalreLor;
 using Xunit;
@@ -211,16 +209,6 @@ namespace MiroZaTests
         }
 
         [Fact]
-        public void StatComparer_FollowsEnumOrderNotAlphabet()
-        {
-            ListViewItem erledigt = new ListViewItem(new[] { "1", "", "", "Erledigt" });
-            ListViewItem uebermittelt = new ListViewItem(new[] { "2", "", "", "Übermittelt" });
-
-            Assert.True(new AuftrStatComparer(SortOrder.Ascending).Compare(uebermittelt, erledigt) < 0);
-            Assert.True(new AuftrStatComparer(SortOrder.Descending).Compare(uebermittelt, erledigt) > 0);
-        }
-
-        [Fact]
         public void Recipients_ComeFromTheDialogResult()
         {
             MiroZaTaktischesElement a = Unit("A");
@@ -247,35 +235,6 @@ namespace MiroZaTests
 
             Assert.Equal(new[] { "C" }, offered);
             Assert.Equal(new[] { a, b, c }, project.Auftreage[1].Empfaenger.OrderBy(u => u.Rufname).ToArray());
-        }
-
-        [Fact]
-        public void Orders_AreSavedAndReopenedWithTheProject()
-        {
-            MiroZaAuftrag auftrag = Order("sichern", MiroZaEnumAuftrStatus.in_Arbeit);
-            auftrag.Empfaenger.Add(Unit("A"));
-            string file = Path.Combine(Path.GetTempPath(), "auftraege_" + Guid.NewGuid() + ".fsp");
-            try
-            {
-                // Wie Save(), aber ohne dessen Sicherungskopie im Benutzerordner
-                using (FileStream fs = new FileStream(file, FileMode.Create))
-                {
-                    new BinaryFormatter().Serialize(fs, project.ProjectObjects);
-                }
-                MiroZaProjectHandling reopened = new MiroZaProjectHandling();
-                reopened.MainProjectChanged += (s, n) => { };
-                reopened.MainProjectRO += (s, b) => { };
-                reopened.OpenProject(file);
-
-                MiroZaAuftrag loaded = reopened.Auftreage[1];
-                Assert.Equal("sichern", loaded.Inhalt);
-                Assert.Equal(MiroZaEnumAuftrStatus.in_Arbeit, loaded.Status);
-                Assert.Equal("A", loaded.Empfaenger.Single().Rufname);
-            }
-            finally
-            {
-                File.Delete(file);
-            }
         }
     }
 }

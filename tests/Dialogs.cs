@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TalreLor;
@@ -11,6 +12,8 @@ namespace MiroZaTests
     /// </summary>
     internal static class Dialogs
     {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
         /// <summary>
         /// Führt act mit dem nächsten sichtbaren Dialog des Typs typeName aus.
         /// </summary>
@@ -28,6 +31,48 @@ namespace MiroZaTests
                 }
             };
             t.Start();
+        }
+
+        /// <summary>
+        /// Startet das Hauptfenster wie Program.cs; die Lizenzmeldung wird geschlossen, ihr Text
+        /// steht in messages.
+        /// </summary>
+        public static MiroZaPro.MainForm StartMainForm(string[] args, out string messages)
+        {
+            string text = "";
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    text += MessageText(box);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            MiroZaPro.MainForm form = new MiroZaPro.MainForm(args);
+            timer.Stop();
+            AwaitSplashClosed();
+            messages = text;
+            return form;
+        }
+
+        /// <summary>
+        /// Text einer MessageBox von Mono
+        /// </summary>
+        public static string MessageText(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", Private).GetValue(box);
+        }
+
+        /// <summary>
+        /// Privates Feld des Hauptfensters, z. B. mainProject
+        /// </summary>
+        public static T Field<T>(MiroZaPro.MainForm form, string name)
+        {
+            return (T)typeof(MiroZaPro.MainForm).GetField(name, Private).GetValue(form);
         }
 
         /// <summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Reflection;
-using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using TalreLor;
 using Xunit;
@@ -177,7 +175,7 @@ namespace MiroZaTests
         }
 
         [Fact]
-        public void NotizWirdAngelegtGeloeschtUndGespeichert()
+        public void NotizWirdAngelegtUndGeloescht()
         {
             MiroZaProjectHandling project = new MiroZaProjectHandling();
             MiroZaNotizbuch buch = new MiroZaNotizbuch();
@@ -202,23 +200,10 @@ namespace MiroZaTests
                 Click(buch, "bLoeschen");
                 Assert.Single(project.ProjectNotice);
                 Assert.Same(rueckruf, project.ProjectNotice[1]);
+                Assert.Equal(MiroZaEnumNotizTitel.Anruf, rueckruf.Titel);
+                Assert.Equal("Rückruf Leitstelle", rueckruf.Text);
+                Assert.Equal(zeit, rueckruf.Zeitpunkt);
             }
-
-            string datei = Path.GetTempFileName();
-            using (FileStream fs = new FileStream(datei, FileMode.Create))
-            {
-                new BinaryFormatter().Serialize(fs, project.ProjectObjects);
-            }
-            MiroZaProjectHandling geladen = new MiroZaProjectHandling();
-            geladen.MainProjectChanged += (s, n) => { };
-            geladen.MainProjectRO += (s, ro) => { };
-            geladen.OpenProject(datei);
-
-            MiroZaNotiz notiz = geladen.ProjectNotice[1];
-            Assert.Equal(MiroZaEnumNotizTitel.Anruf, notiz.Titel);
-            Assert.Equal("Rückruf Leitstelle", notiz.Text);
-            Assert.Equal(zeit, notiz.Zeitpunkt);
-            File.Delete(datei);
         }
 
         [Fact]

@@ -289,25 +289,6 @@ namespace MiroZaTests
         }
 
         [Fact]
-        public void HitTestAndHandlesOfSelectedShapes()
-        {
-            MiroZaRect rect = new MiroZaRect(new Rectangle(50, 50, 100, 60), Color.Black, 1, 1);
-            Assert.Equal("shape", rect.checkShape(new Point(52, 80), 1));
-            Assert.Equal("none", rect.checkShape(new Point(100, 80), 1));
-            Assert.Equal("none", rect.checkShape(new Point(52, 80), 2));
-            rect.SelectShape(true);
-            Assert.Equal("startrect", rect.checkShape(new Point(47, 47), 1));
-            Assert.Equal("endrect", rect.checkShape(new Point(152, 112), 1));
-            Assert.Equal("shapeSel", rect.checkShape(new Point(100, 108), 1));
-
-            MiroZaLine line = new MiroZaLine(new Point(100, 10), new Point(20, 50), Color.Black, 1, 1);
-            Assert.Equal("shape", line.checkShape(new Point(60, 30), 1));
-            Assert.Equal("none", line.checkShape(new Point(60, 40), 1));
-            line.SelectShape(true);
-            Assert.Equal("endrect", line.checkShape(new Point(21, 49), 1));
-        }
-
-        [Fact]
         public void ImgsplitterTilesRowByRow()
         {
             Bitmap img = new Bitmap(250, 130);

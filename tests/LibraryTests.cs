@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TalreLor;
 using Xunit;
@@ -30,14 +32,11 @@ namespace MiroZaTests
         }
 
         /// <summary>
-        /// Drop wie MainForm.MiroZaControl_ObjectDropped: Drop-Daten und Zeichen in e.Data, dann
-        /// AddTacticalElement. Der Dialog wird mit dem Rufnamen bestätigt, sobald er offen ist.
+        /// Bestätigt den Dialog "Neue Einheit", sobald er offen ist: Rufname (null lässt ihn),
+        /// "Personal und Lagekarte", dann fill für weitere Eingaben.
         /// </summary>
-        private void Drop(MiroZaZeichen zeichen, MiroZaDragDropData data, string rufname, bool persuMap)
+        private static void ConfirmNewUnit(string rufname, bool persuMap, Action<MiroZaNewTaktElemDialog> fill)
         {
-            DataObject obj = new DataObject();
-            obj.SetData(data);
-            obj.SetData(zeichen);
             EventHandler idle = null;
             idle = (s, e) =>
             {
@@ -48,10 +47,51 @@ namespace MiroZaTests
                 if (rufname != null)
                     Find<TextBox>(dlg, "tBRufname").Text = rufname;
                 dlg.cBPersuMap.Checked = persuMap;
+                if (fill != null)
+                    fill(dlg);
                 Find<Button>(dlg, "buttonOK").PerformClick();
             };
             Application.Idle += idle;
+        }
+
+        /// <summary>
+        /// Drop mit Drop-Daten und Zeichen in e.Data direkt an AddTacticalElement
+        /// </summary>
+        private void Drop(MiroZaZeichen zeichen, MiroZaDragDropData data, string rufname, bool persuMap, Action<MiroZaNewTaktElemDialog> fill = null)
+        {
+            DataObject obj = new DataObject();
+            obj.SetData(data);
+            obj.SetData(zeichen);
+            ConfirmNewUnit(rufname, persuMap, fill);
             project.AddTacticalElement(null, new DragEventArgs(obj, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+        }
+
+        /// <summary>
+        /// Hauptfenster mit der mitgelieferten Bibliothek: Application.StartupPath ist hier der
+        /// Ordner des Testprogramms.
+        /// </summary>
+        private static MiroZaPro.MainForm StartMainForm()
+        {
+            string messages;
+            MiroZaPro.MainForm form = Dialogs.StartMainForm(new string[0], out messages);
+            Dialogs.Field<MiroZaLibraryInterface>(form, "miroZaLibraryInterface1").OpenLibrary(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "sceptros.fsl"));
+            return form;
+        }
+
+        /// <summary>
+        /// Drop auf das Steuerelement target des Hauptfensters, wie es ObjectDropped auslöst:
+        /// MainForm.MiroZaControl_ObjectDropped holt das Zeichen des gezogenen Eintrags aus der
+        /// Bibliothek ("lib") oder lädt die Datei ("file"). Ohne rufname wird kein Dialog erwartet.
+        /// </summary>
+        private static void DropOnForm(MiroZaPro.MainForm form, string target, string itemText, MiroZaDragDropData data, string rufname)
+        {
+            DataObject obj = new DataObject();
+            obj.SetData(data);
+            obj.SetData(new ListViewItem(itemText));
+            if (rufname != null)
+                ConfirmNewUnit(rufname, false, null);
+            typeof(MiroZaPro.MainForm).GetMethod("MiroZaControl_ObjectDropped", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form,
+                new object[] { Dialogs.Field<Control>(form, target), new DragEventArgs(obj, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
         }
 
         private static MiroZaDragDropData MapDrop(Point point)
@@ -87,12 +127,15 @@ namespace MiroZaTests
         [Fact]
         public void LibrarySymbolDroppedOnMapBecomesUnitAtDropPoint()
         {
-            Drop(library.getZeichen("Gruppe FFW"), MapDrop(new Point(40, 50)), null, false);
+            using (MiroZaPro.MainForm form = StartMainForm())
+            {
+                DropOnForm(form, "miroZaLagekarte1", "Gruppe FFW", MapDrop(new Point(40, 50)), "Gruppe FFW");
 
-            MiroZaTaktischesElement unit = project.TacticalElements[MiroZaConstants.mainNode2 + "\\Gruppe FFW"];
-            Assert.Equal("Freiwillige Feuerwehr", unit.Organisation);
-            Assert.Equal(new Point(40, 50), unit.Position);
-            Assert.Equal(1, unit.getMapId());
+                MiroZaTaktischesElement unit = Dialogs.Field<MiroZaProjectHandling>(form, "mainProject").TacticalElements[MiroZaConstants.mainNode2 + "\\Gruppe FFW"];
+                Assert.Equal("Freiwillige Feuerwehr", unit.Organisation);
+                Assert.Equal(new Point(40, 50), unit.Position);
+                Assert.Equal(1, unit.getMapId());
+            }
         }
 
         [Fact]
@@ -105,20 +148,54 @@ namespace MiroZaTests
             Assert.Contains(project.EinsatzTageBuch.Values, en => en.Inhalt == MiroZaConstants.EtbObjAdd + ": Trupp DRK");
         }
 
+        /// <summary>
+        /// Bilddatei aus der Dateisicht auf eine Zeile der Personalübersicht; eine Datei, die
+        /// kein Bild ist, meldet "Fehler beim öffnen!" und gibt keine Einheit.
+        /// </summary>
         [Fact]
         public void FileDroppedOnPersonalRowGivesOneUnitPerCallSignBelowThatUnit()
         {
-            Drop(library.getZeichen("Zug THW"), new MiroZaDragDropData { RufnameParent = MiroZaConstants.mainNode1 + ":node", Point = new Point(100, 100) }, "Leitung", false);
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(dir);
             new Bitmap(20, 10).Save(Path.Combine(dir, "rot.png"), ImageFormat.Png);
+            File.WriteAllText(Path.Combine(dir, "kaputt.png"), "kein Bild");
+            using (MiroZaPro.MainForm form = StartMainForm())
+            {
+                SortedDictionary<string, MiroZaTaktischesElement> units = Dialogs.Field<MiroZaProjectHandling>(form, "mainProject").TacticalElements;
+                DropOnForm(form, "miroZaPersonalUebersicht1", "Zug THW", new MiroZaDragDropData { RufnameParent = MiroZaConstants.mainNode1 + ":node", Point = new Point(100, 100), ImgSource = "lib" }, "Leitung");
+                DropOnForm(form, "miroZaPersonalUebersicht1", "rot.png", new MiroZaDragDropData { RufnameParent = "Leitung", Point = new Point(100, 100), Path = dir, ImgSource = "file" }, "Rot 1;Rot 2");
 
-            MiroZaZeichen zeichen = new MiroZaZeichen("rot.png", MiroZaFunctions.ImageFromFile(Path.Combine(dir, "rot.png")));
-            Drop(zeichen, new MiroZaDragDropData { RufnameParent = "Leitung", Point = new Point(100, 100), Path = dir, ImgSource = "file" }, "Rot 1;Rot 2", false);
+                Assert.Equal(new Size(20, 10), units[MiroZaConstants.mainNode1 + "\\Leitung\\Rot 1"].Zeichen.BildDatei.Size);
+                Assert.True(units.ContainsKey(MiroZaConstants.mainNode1 + "\\Leitung\\Rot 2"));
 
-            Assert.Equal(new Size(20, 10), project.TacticalElements[MiroZaConstants.mainNode1 + "\\Leitung\\Rot 1"].Zeichen.BildDatei.Size);
-            Assert.True(project.TacticalElements.ContainsKey(MiroZaConstants.mainNode1 + "\\Leitung\\Rot 2"));
+                string message = null;
+                Dialogs.OnDialog("MessageBoxForm", f =>
+                {
+                    message = Dialogs.MessageText(f);
+                    f.Close();
+                });
+                DropOnForm(form, "miroZaPersonalUebersicht1", "kaputt.png", new MiroZaDragDropData { RufnameParent = "Leitung", Point = new Point(100, 100), Path = dir, ImgSource = "file" }, null);
+                Assert.Equal("Fehler beim öffnen!", message);
+                Assert.Equal(3, units.Count);
+            }
             Directory.Delete(dir, true);
+        }
+
+        /// <summary>
+        /// Eine getippte Stärke (Text wie bei der Eingabe, ohne Pfeiltasten) bekommt die neue Einheit.
+        /// </summary>
+        [Fact]
+        public void TypedStrengthIsTakenByTheNewUnit()
+        {
+            Drop(library.getZeichen("Gruppe FFW"), MapDrop(new Point(5, 5)), null, false, dlg =>
+            {
+                Find<NumericUpDown>(dlg, "nUDFue").Text = "1";
+                Find<NumericUpDown>(dlg, "nUDUfue").Text = "3";
+                Find<NumericUpDown>(dlg, "nUDHe").Text = "14";
+            });
+
+            MiroZaStaerke staerke = project.TacticalElements[MiroZaConstants.mainNode2 + "\\Gruppe FFW"].Staerke;
+            Assert.Equal(new[] { 1, 3, 14, 18 }, new[] { staerke.Fuehrer, staerke.Unterfuehrer, staerke.Helfer, staerke.Gesamt });
         }
 
         [Fact]
@@ -151,12 +228,20 @@ namespace MiroZaTests
             Assert.Contains("Anfahrt (letzter Status", element.Verlauf);
         }
 
+        /// <summary>
+        /// Die Dateisicht zeigt jedes lesbare Bild mit seinem Vorschaubild; eine Datei, die kein
+        /// Bild ist, bricht die Liste nicht ab.
+        /// </summary>
         [Fact]
         public void FileTabShowsImageFilesOfFolderAsThumbnails()
         {
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(dir);
-            new Bitmap(80, 60).Save(Path.Combine(dir, "karte.png"), ImageFormat.Png);
+            Bitmap rot = new Bitmap(80, 60);
+            using (Graphics g = Graphics.FromImage(rot))
+                g.Clear(Color.Red);
+            rot.Save(Path.Combine(dir, "karte.png"), ImageFormat.Png);
+            File.WriteAllText(Path.Combine(dir, "kaputt.png"), "kein Bild");
             File.WriteAllText(Path.Combine(dir, "notiz.txt"), "kein Bild");
 
             MiroZaFileSysInterface files = new MiroZaFileSysInterface();
@@ -164,8 +249,10 @@ namespace MiroZaTests
             files.FolderPath = dir;
 
             ListView list = Find<ListView>(files, "lVFiles");
-            Assert.Equal(new[] { "karte.png" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
-            Assert.Equal(new Size(50, 35), list.LargeImageList.Images[0].Size);
+            Assert.DoesNotContain("notiz.txt", list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Bitmap thumbnail = (Bitmap)list.LargeImageList.Images[list.Items.Cast<ListViewItem>().Single(i => i.Text == "karte.png").ImageIndex];
+            Assert.Equal(new Size(50, 35), thumbnail.Size);
+            Assert.Equal(Color.Red.ToArgb(), thumbnail.GetPixel(25, 17).ToArgb());
             Directory.Delete(dir, true);
         }
     }

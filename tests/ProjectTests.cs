@@ -64,6 +64,19 @@ namespace MiroZaTests
             p.Einsatzdaten.Einsatztitel = "Brand Lager";
         }
 
+        /// <summary>
+        /// Alles, was Fill anlegt, ist da.
+        /// </summary>
+        private static void AssertFilled(MiroZaProjectHandling q)
+        {
+            Assert.Equal("FüTrp", q.TacticalElements["1 - Personal\\FüTrp"].Rufname);
+            Assert.IsType<MiroZaRect>(q.GraphicalMapObjects.Cast<object>().Single());
+            Assert.Equal("Lage erkundet", q.EinsatzTageBuch.Values.Single().Inhalt);
+            Assert.Equal("Hydrant defekt", q.ProjectNotice.Values.Single().Text);
+            Assert.Equal("Wasserversorgung aufbauen", q.Auftreage.Values.Single().Inhalt);
+            Assert.Equal("Brand Lager", q.Einsatzdaten.Einsatztitel);
+        }
+
         private string SavedProject(string name, bool filled = true)
         {
             MiroZaProjectHandling p = NewProject();
@@ -112,10 +125,12 @@ namespace MiroZaTests
             MiroZaProjectHandling p = NewProject();
             Fill(p);
             string file = Path.Combine(dir, "Einsatz.fsp");
+            string backup = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "backup.fsp");
+            File.Delete(backup);
             ChooseFile(file);
             Assert.True(p.SaveAs());
             Assert.Equal(dir, p.SaveDirectory);
-            Assert.True(File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "backup.fsp")));
+            Assert.True(File.Exists(backup));
             p.newProject();
 
             MiroZaProjectHandling q = NewProject();
@@ -123,31 +138,36 @@ namespace MiroZaTests
             q.OpenProject();
 
             Assert.Equal("sceptros - " + file, q.setTitle());
-            Assert.Equal("FüTrp", q.TacticalElements["1 - Personal\\FüTrp"].Rufname);
-            Assert.IsType<MiroZaRect>(q.GraphicalMapObjects.Cast<object>().Single());
-            Assert.Equal("Lage erkundet", q.EinsatzTageBuch.Values.Single().Inhalt);
-            Assert.Equal("Hydrant defekt", q.ProjectNotice.Values.Single().Text);
-            Assert.Equal("Wasserversorgung aufbauen", q.Auftreage.Values.Single().Inhalt);
-            Assert.Equal("Brand Lager", q.Einsatzdaten.Einsatztitel);
+            AssertFilled(q);
         }
 
+        /// <summary>
+        /// Eine Datei, die kein Projekt ist, lässt das offene Projekt stehen; Speichern schreibt
+        /// es weiter ganz in seine eigene Datei.
+        /// </summary>
         [Fact]
-        public void OpenInvalidFile_SaysNoValidProject()
+        public void OpenInvalidFile_SaysNoValidProjectAndKeepsTheOpenOne()
         {
             string file = Path.Combine(dir, "kaputt.fsp");
             File.WriteAllText(file, "kein Projekt");
+            string own = SavedProject("Einsatz.fsp");
             MiroZaProjectHandling p = NewProject();
+            p.OpenProject(own);
             string message = null;
             Dialogs.OnDialog("MessageBoxForm", f =>
             {
-                message = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                message = Dialogs.MessageText(f);
                 f.Close();
             });
 
             p.OpenProject(file);
 
             Assert.StartsWith("Die Datei ist kein gültiges Projekt", message);
-            Assert.Null(p.ProjectName);
+            Assert.Equal(own, p.ProjectName);
+            Assert.True(p.Save());
+            MiroZaProjectHandling q = NewProject();
+            q.OpenProject(own);
+            AssertFilled(q);
         }
 
         [Fact]

@@ -174,7 +174,9 @@ namespace TalreLor
 
                 string name = File.Name;
                 lVFiles.Items.Add(name, i);
-                image = MiroZaFunctions.ImageFromFile (File.FullName);
+                // A file that is no readable picture gets no thumbnail.
+                try { image = MiroZaFunctions.ImageFromFile (File.FullName); }
+                catch { image = null; }
                 if (image != null)
                 {
                     imagelist.Images.Add(image);

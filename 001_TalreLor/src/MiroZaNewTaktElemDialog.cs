@@ -59,14 +59,28 @@ namespace TalreLor
             element.Organisation = cBOrganisation.Text;
             element.Ort = tBOrt.Text;
             element.Erreichbarkeit = tBErreichbarkeit.Text;
-            element.Staerke.Fuehrer = (int)nUDFue.Value;
-            element.Staerke.Unterfuehrer = (int)nUDUfue.Value;
-            element.Staerke.Helfer = (int)nUDHe.Value;
+            element.Staerke.Fuehrer = getWert(nUDFue);
+            element.Staerke.Unterfuehrer = getWert(nUDUfue);
+            element.Staerke.Helfer = getWert(nUDHe);
             MiroZaEnumStatus status = (MiroZaEnumStatus)Enum.Parse(typeof(MiroZaEnumStatus), (string)cBStatus.SelectedItem);
             if (status != element.Status)
             {
                 element.Status = status;
             }
+        }
+
+        /// <summary>
+        /// Wert eines Stärkefeldes. Mono übernimmt einen getippten Text nicht immer in Value,
+        /// darum gilt der Text, begrenzt wie Value.
+        /// </summary>
+        private static int getWert(NumericUpDown nUD)
+        {
+            decimal typed;
+            if (decimal.TryParse(nUD.Text, out typed))
+            {
+                nUD.Value = Math.Min(Math.Max(typed, nUD.Minimum), nUD.Maximum);
+            }
+            return (int)nUD.Value;
         }
     }
 }

@@ -980,11 +980,11 @@ namespace TalreLor
            
             if(fs != null)
             {
-                clearData();
                 IFormatter formatter = new BinaryFormatter();
+                ArrayList opened;
                 try
                 {
-                    projectobjects = (ArrayList)formatter.Deserialize(fs);
+                    opened = (ArrayList)formatter.Deserialize(fs);
                 }
                 catch (Exception ex)
                 {
@@ -993,6 +993,8 @@ namespace TalreLor
                     return;
                 }
 
+                clearData();
+                projectobjects = opened;
                 distributeObjectsOnOpen();
                 if (file != null)
                 {
