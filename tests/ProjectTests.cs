@@ -224,12 +224,10 @@ namespace MiroZaTests
             // Nur im Speicher: die Liste beginnt leer, die Einstellungen werden nicht gespeichert.
             object settings = typeof(MiroZaPro.MainForm).Assembly.GetType("MiroZaPro.Properties.Settings").GetProperty("Default").GetValue(null);
             settings.GetType().GetProperty("Item", new[] { typeof(string) }).SetValue(settings, new System.Collections.ArrayList(), new object[] { "LastProjectU" });
-            Dialogs.OnDialog("MessageBoxForm", f => f.Close());
-            MiroZaPro.MainForm form = new MiroZaPro.MainForm(new string[0]);
-            Dialogs.AwaitSplashClosed();
-            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            MiroZaProjectHandling project = (MiroZaProjectHandling)typeof(MiroZaPro.MainForm).GetField("mainProject", flags).GetValue(form);
-            MethodInfo save = typeof(MiroZaPro.MainForm).GetMethod("speichernToolStripMenuItem_Click", flags);
+            string messages;
+            MiroZaPro.MainForm form = Dialogs.StartMainForm(new string[0], out messages);
+            MiroZaProjectHandling project = Dialogs.Field<MiroZaProjectHandling>(form, "mainProject");
+            MethodInfo save = typeof(MiroZaPro.MainForm).GetMethod("speichernToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance);
 
             for (int i = 1; i <= 5; i++)
             {
@@ -237,7 +235,7 @@ namespace MiroZaTests
                 save.Invoke(form, new object[] { null, EventArgs.Empty });
             }
 
-            ToolStripMenuItem recent = (ToolStripMenuItem)typeof(MiroZaPro.MainForm).GetField("lastProjtoolStripMenuItem", flags).GetValue(form);
+            ToolStripMenuItem recent = Dialogs.Field<ToolStripMenuItem>(form, "lastProjtoolStripMenuItem");
             Assert.Equal(new[] { "5", "4", "3", "2" }, recent.DropDownItems.Cast<ToolStripItem>().Select(x => Path.GetFileNameWithoutExtension(x.Text)));
             form.Dispose();
         }
