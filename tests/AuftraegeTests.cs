@@ -209,6 +209,21 @@ namespace MiroZaTests
         }
 
         [Fact]
+        public void SavedOrderIsSelectedWhateverTheSort()
+        {
+            Order("a", MiroZaEnumAuftrStatus.Erstellt);
+            Order("b", MiroZaEnumAuftrStatus.Erledigt);
+            Order("c", MiroZaEnumAuftrStatus.Übermittelt);
+            Call(auftraege, "lVAuftraege_ColumnClick", List, new ColumnClickEventArgs(3));
+            Call(auftraege, "tSBAuftrag_Click", null, EventArgs.Empty);
+            Field<ComboBox>(Details, "cBStatus").SelectedItem = "in_Arbeit";
+
+            Save(Details);
+
+            Assert.Equal("4", List.SelectedItems.Cast<ListViewItem>().Single().Text);
+        }
+
+        [Fact]
         public void Recipients_ComeFromTheDialogResult()
         {
             MiroZaTaktischesElement a = Unit("A");

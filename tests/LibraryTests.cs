@@ -241,6 +241,7 @@ namespace MiroZaTests
             using (Graphics g = Graphics.FromImage(rot))
                 g.Clear(Color.Red);
             rot.Save(Path.Combine(dir, "karte.png"), ImageFormat.Png);
+            new Bitmap(80, 60).Save(Path.Combine(dir, "GROSS.PNG"), ImageFormat.Png);
             File.WriteAllText(Path.Combine(dir, "kaputt.png"), "kein Bild");
             File.WriteAllText(Path.Combine(dir, "notiz.txt"), "kein Bild");
 
@@ -249,7 +250,8 @@ namespace MiroZaTests
             files.FolderPath = dir;
 
             ListView list = Find<ListView>(files, "lVFiles");
-            Assert.DoesNotContain("notiz.txt", list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Equal(new[] { "GROSS.PNG", "kaputt.png", "karte.png" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t, StringComparer.Ordinal));
+            Assert.Equal(new[] { "kaputt.png" }, list.Items.Cast<ListViewItem>().Where(i => i.ImageIndex == -1).Select(i => i.Text));
             Bitmap thumbnail = (Bitmap)list.LargeImageList.Images[list.Items.Cast<ListViewItem>().Single(i => i.Text == "karte.png").ImageIndex];
             Assert.Equal(new Size(50, 35), thumbnail.Size);
             Assert.Equal(Color.Red.ToArgb(), thumbnail.GetPixel(25, 17).ToArgb());

@@ -243,7 +243,12 @@ namespace MiroZaTests
         [Fact]
         public void Import_AddsChosenPartsFramedByDiaryEntries()
         {
-            string source = SavedProject("Quelle.fsp");
+            MiroZaProjectHandling q = NewProject();
+            Fill(q);
+            q.AddEtbEntry(new MiroZaEtbEintrag(1));
+            string source = q.ProjectName = Path.Combine(dir, "Quelle.fsp");
+            q.Save();
+            q.newProject();
             MiroZaProjectHandling p = NewProject();
             p.AddEtbEntry(new MiroZaEtbEintrag("Eigener Eintrag"));
             p.ProjectName = Path.Combine(dir, "Ziel.fsp");
@@ -259,8 +264,10 @@ namespace MiroZaTests
 
             p.ImportProject();
 
-            Assert.Equal(new[] { "Eigener Eintrag", "Projekt- Import gestartet", "Lage erkundet", "Import erfolgreich abgeschlossen" },
+            Assert.Equal(new[] { "Eigener Eintrag", "Projekt- Import gestartet", "Lage erkundet", "", "Import erfolgreich abgeschlossen" },
                          p.EinsatzTageBuch.Values.Select(e => e.Inhalt));
+            // Der importierte Eintrag ist hier ein eigener (3), seine Ergänzung zeigt auf ihn.
+            Assert.Equal(new[] { 1, 2, 3, 3, 5 }, p.EinsatzTageBuch.Values.Select(e => e.Parent));
             // Ohne Lagekarte kommen die Einheiten nur ins Personal.
             Assert.Equal(0, p.TacticalElements["1 - Personal\\FüTrp"].getMapId());
             Assert.Empty(p.GraphicalMapObjects);

@@ -97,13 +97,22 @@ namespace TalreLor
                     e.Auftrag.Verlauf = "Erstellt: " + DateTime.Now.ToString();
                     // Event nach Hinzufügen eines neuen Empfängers im taktlage-Formular aktivieren
                     AuftragAdded(this, e.Auftrag);
-                    actIndex = lVAuftraege.Items.Count - 1; // Index des letzten Elements = Count - 1
+                    // AddAuftrag hat dem Auftrag seine Nummer gegeben.
+                    e.Number = dictionary.First(a => a.Value == e.Auftrag).Key;
                 }
                 else
                 {
                     // Existing orders pass the whole event args, including the number, to the
                     // handler.
                     AuftragChanged(this, e);
+                }
+                // Die Zeile des gespeicherten Auftrags wird über ihre Nummer gesucht, wie die Liste auch sortiert ist.
+                foreach (ListViewItem row in lVAuftraege.Items)
+                {
+                    if (row.Text == e.Number.ToString())
+                    {
+                        actIndex = row.Index;
+                    }
                 }
             }
             else

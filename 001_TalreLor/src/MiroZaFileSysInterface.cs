@@ -167,16 +167,16 @@ namespace TalreLor
            
             foreach (System.IO.FileInfo File in Files)
             {
-                // The comparison is case-sensitive, so ".JPG" files are not listed.
-                if (File.Extension != ".jpg" && File.Extension != ".gif" &&
-                    File.Extension != ".bmp" && File.Extension != ".png")
+                string ext = File.Extension.ToLower();
+                if (ext != ".jpg" && ext != ".gif" &&
+                    ext != ".bmp" && ext != ".png")
                     continue;
 
                 string name = File.Name;
-                lVFiles.Items.Add(name, i);
                 // A file that is no readable picture gets no thumbnail.
                 try { image = MiroZaFunctions.ImageFromFile (File.FullName); }
                 catch { image = null; }
+                lVFiles.Items.Add(name, image != null ? i : -1);
                 if (image != null)
                 {
                     imagelist.Images.Add(image);

@@ -1396,9 +1396,15 @@ namespace TalreLor
                     }
                     if (o.GetType() == typeof(Dictionary<int, MiroZaEtbEintrag>) && opt.cBEtb.Checked)
                     {
+                        // Jeder Eintrag kommt als eigener hinzu; eine Ergänzung zeigt danach auf die neue Nummer ihres Eintrags.
+                        Dictionary<int, int> nummern = new Dictionary<int, int>();
                         foreach (KeyValuePair<int, MiroZaEtbEintrag> item in ((Dictionary<int, MiroZaEtbEintrag>)o))
                         {
+                            int parent = item.Value.Parent;
+                            item.Value.Parent = 0;
                             AddEtbEntry(item.Value);
+                            nummern.Add(item.Key, item.Value.Parent);
+                            item.Value.Parent = nummern[parent];
                         }
                     }
                     if (o.GetType() == typeof(Dictionary<int, MiroZaNotiz>) && opt.cBNotiz.Checked)
