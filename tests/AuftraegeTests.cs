@@ -246,6 +246,9 @@ namespace MiroZaTests
             });
 
             Call(Details, "bEmpf_Click", null, EventArgs.Empty);
+            ListView empf = Field<ListView>(Details, "lVEmpf");
+            Assert.Equal("Empfaenger", empf.Columns.Cast<ColumnHeader>().Single().Text);
+            Assert.Equal(new[] { "A", "B", "C" }, empf.Items.Cast<ListViewItem>().Select(i => i.Text));
             Save(Details);
 
             Assert.Equal(new[] { "C" }, offered);

@@ -46,9 +46,8 @@ namespace TalreLor {
                 dTPAusgang.Value = auftrag.Ausgang;
                 tBInhalt.Text = auftrag.Inhalt;
                 tBVerlauf.Text = auftrag.Verlauf;
-                // ListView.Clear also removes the column added in the constructor, not just the
-                // items.
-                lVEmpf.Clear();
+                // Items.Clear keeps the column added in the constructor.
+                lVEmpf.Items.Clear();
                 foreach (MiroZaTaktischesElement elem in auftrag.Empfaenger) {
                     lVEmpf.Items.Add(elem.Rufname);
                 }
@@ -115,7 +114,7 @@ namespace TalreLor {
             this.dTPAusgang.Text = string.Empty;
             this.tBInhalt.Text  = string.Empty;
             this.tBVerlauf.Text = string.Empty;
-            this.lVEmpf.Clear();
+            this.lVEmpf.Items.Clear();
         }
 
         /// <summary>
@@ -196,7 +195,7 @@ namespace TalreLor {
             w.ShowDialog();
 
             // The dialog's result is read back from itemsSelected.
-            lVEmpf.Clear();
+            lVEmpf.Items.Clear();
             foreach (ListViewItem i in itemsSelected) {
                 lVEmpf.Items.Add(i);
             }

@@ -420,9 +420,14 @@ namespace TalreLor
                 Rectangle rectNow = new Rectangle(0, 0, 23, 24);
                 // The gradient spans 32 px but only 24 px are filled. The fill therefore stops
                 // 24/32 = 75 % of the way from white to orange.
-                LinearGradientBrush LGgray = new LinearGradientBrush(rectTotal, Color.White, Color.Orange, 90);
-                g.FillRectangle(LGgray, rectNow);
-                g.DrawRectangle(new Pen(Brushes.Black), rectNow);
+                using (LinearGradientBrush LGgray = new LinearGradientBrush(rectTotal, Color.White, Color.Orange, 90))
+                {
+                    g.FillRectangle(LGgray, rectNow);
+                }
+                using (Pen pen = new Pen(Brushes.Black))
+                {
+                    g.DrawRectangle(pen, rectNow);
+                }
                 // The icon is redrawn on top of the fill so it stays visible.
                 g.DrawImage(tSDDGroups.Image, new Point(2, 2));
             }
@@ -461,7 +466,10 @@ namespace TalreLor
             // name.
             foreach (string item in Enum.GetNames(typeof(MiroZaEnumAuftrStatus)))
             {
-                lVAuftraege.Groups.Add(item, item);
+                if (lVAuftraege.Groups[item] == null)
+                {
+                    lVAuftraege.Groups.Add(item, item);
+                }
             }
 
         }
@@ -480,13 +488,17 @@ namespace TalreLor
                     foreach (MiroZaTaktischesElement item2 in item.Value.Empfaenger)
                     {
                         ListViewGroup LVG = new ListViewGroup(item2.Rufname, item2.Rufname);
-                        if (!lVAuftraege.Groups.Contains(LVG))
+                        // Groups.Contains vergleicht Objekte, deshalb wird nach dem Namen gesucht.
+                        if (lVAuftraege.Groups[item2.Rufname] == null)
                         {
                             lVAuftraege.Groups.Add(LVG);
                         }
                     }
                 }
-                lVAuftraege.Groups.Add("noUnit", "Keine Einheit");
+                if (lVAuftraege.Groups["noUnit"] == null)
+                {
+                    lVAuftraege.Groups.Add("noUnit", "Keine Einheit");
+                }
             }
 
         }

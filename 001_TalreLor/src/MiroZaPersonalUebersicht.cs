@@ -171,11 +171,13 @@ namespace TalreLor
             {
                 listViewPersonalUebersicht.Sorting = SortOrder.Descending;
                 listViewPersonalUebersicht.ListViewItemSorter = new TalreLor.ListViewComparer(e.Column, SortOrder.Descending);
+                listViewPersonalUebersicht.Columns[e.Column].ImageKey = "ArrowDown";
             }
             else
             {
                 listViewPersonalUebersicht.Sorting = SortOrder.Ascending;
                 listViewPersonalUebersicht.ListViewItemSorter = new TalreLor.ListViewComparer(e.Column, SortOrder.Ascending);
+                listViewPersonalUebersicht.Columns[e.Column].ImageKey = "ArrowUp";
             }
         }
 
@@ -299,7 +301,8 @@ namespace TalreLor
         /// </summary>
         public void UpdateProject()
         {
-            // Sortierung hinzufügen
+            // Sortierung hinzufügen; die vorige Bildliste wird freigegeben
+            listViewPersonalUebersicht.SmallImageList.Dispose();
             listViewPersonalUebersicht.SmallImageList = new ImageList();
             listViewPersonalUebersicht.SmallImageList.Images.Add("ArrowUp", MiroZaResources.ColumnIconUp);
             listViewPersonalUebersicht.SmallImageList.Images.Add("ArrowDown", MiroZaResources.ColumnIconDown);

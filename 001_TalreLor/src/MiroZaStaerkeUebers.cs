@@ -129,6 +129,8 @@ namespace TalreLor
 				drawPoint.X = spaltencounter * 180;
 				spaltencounter++;
 			}
+			fox.Dispose();
+			bHeadFox.Dispose();
 		}
 	}
 }

@@ -23,7 +23,9 @@ namespace TalreLor
 
             this.zeitpunkt = System.DateTime.Now;
 
-            labelsToolTip = new ToolTip(new System.ComponentModel.Container());
+            // Held in components, so Dispose also frees the tooltip.
+            this.components = new System.ComponentModel.Container();
+            labelsToolTip = new ToolTip(this.components);
 
             labelsToolTip.IsBalloon = true;
             labelsToolTip.AutoPopDelay = 10000;
