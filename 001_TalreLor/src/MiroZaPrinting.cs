@@ -136,7 +136,8 @@ namespace TalreLor
 				}
 				catch(Exception e)
 				{
-					Console.WriteLine (e.Message.ToString());  
+					MessageBox.Show("Fehler bei der Druckvorschau: " + e.Message, "sceptros",
+						MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				} 
 			}
 		}
@@ -396,7 +397,7 @@ namespace TalreLor
 				g.DrawString(text5, theSmallFont,theBrush, tmpRectF,strFormat);
 				p1.Y = p1.Y + (int)(g.MeasureString(text5, theSmallFont, tmpRectF.Size, strFormat).Height) + 20;
 				layoutRect.Height = layoutRect.Height 
-					- (int)(g.MeasureString(text5, theSmallFont, layoutRect.Width).Height) - 20;
+					- (int)(g.MeasureString(text5, theSmallFont, tmpRectF.Size, strFormat).Height) - 20;
 			}
 			if (text6 != "")
 			{
@@ -419,6 +420,10 @@ namespace TalreLor
 				if (strCut == true) text6 = text6.Insert(0,"... die letzten Übergaben: \r\n");
 				g.DrawString(text6,theSmallFont,theBrush,tmpRectF,strFormat);
 			}
+			theTitleFont.Dispose();
+			theSubTitleFont.Dispose();
+			theTextFont.Dispose();
+			theSmallFont.Dispose();
 			// Resets the record of what has been printed, so the next section starts with an empty
 			// list.
 			printedObjects.Clear();
@@ -495,8 +500,9 @@ namespace TalreLor
 			p1 = pStart;
 			DrawHeadline();
 			DrawBottomString();
-			// printedObjects holds the keys already printed in this section. An empty list means
-			// this is the first page of the section, so the title is drawn only there.
+			// printedObjects holds the title, once drawn, and the keys already printed in this
+			// section. An empty list means this is the first page of the section, so the title
+			// is drawn only there, even when no entry fits below it.
 			if (printedObjects.Count == 0) 
 			{
 				g.DrawString("Einsatztagebuch", theHeadlineFont,theBrush,p1);
@@ -504,6 +510,7 @@ namespace TalreLor
 				// Unlike the other blocks, this takes off all of p1.Y, measured from the top of
 				// the page, and not just the height of the title.
 				layoutRect.Height = layoutRect.Height - p1.Y;
+				printedObjects.Add("Einsatztagebuch");
 			}
 			
 			foreach (KeyValuePair<int, MiroZaEtbEintrag>kvp in projectetb)
@@ -634,7 +641,8 @@ namespace TalreLor
 					}
 				}
 			}
-			// The total row is printed after the last member, on the page where the list ends.
+			// The total row is printed after the last member, on the page where the list ends, or
+			// on the next page when no line is left there.
 			// Empty fields and indent 0 keep the texts of the previous row from showing in it.
 			text1 = text2 = text3 = text4 = text5 = text6 = text7 = text8 = text9 = String.Empty;
 			detImg = null;
@@ -642,7 +650,10 @@ namespace TalreLor
 			text1 = "Gesamtstärke";
 			text2 = gStaerke.ToString();
 			text2 = text2 + " (" + gAgt.ToString() + ")";
-			printPersEntry();
+			if (printPersEntry() == false)
+			{
+				return true;
+			}
 			printedObjects.Clear();
 			return false;
 		}
@@ -660,6 +671,7 @@ namespace TalreLor
 				g.DrawString("Auftragsübersicht", theHeadlineFont,theBrush,p1);
 				p1.Y = p1.Y + theHeadlineFont.Height + 10;
 				layoutRect.Height = layoutRect.Height - p1.Y;
+				printedObjects.Add("Auftragsübersicht");
 			}
 			foreach (KeyValuePair<int, MiroZaAuftrag>kvp in projectAuftr)
 			{
@@ -711,25 +723,31 @@ namespace TalreLor
 			h2 = (int)(g.MeasureString(text5,theFont,w2,strFormat)).Height + 4;
 			h3 = (int)(g.MeasureString(text6,theFont,w2,strFormat)).Height + 4;
 			hg = h1 + h2 + h3;
-			// Shortens content by a tenth and remarks by a fifth per pass until the entry fits on
-			// an empty page, less 75. Without this, an entry taller than a page would never fit,
-			// and every page would end without printing it.
+			// Shortens content by a tenth, remarks and attachment by a fifth per pass until the
+			// entry fits on an empty page, less 75. Without this, an entry taller than a page would
+			// never fit, and every page would end without printing it.
 			while (hg > maxHeightPage - 75)
 			{
 				int1 = text4.Length / 10;
 				text4 = text4.Substring(0,text4.Length - int1);
 				int1 = text5.Length / 5;
 				text5 = text5.Substring(0,text5.Length - int1);
+				int1 = text6.Length / 5;
+				text6 = text6.Substring(0,text6.Length - int1);
 				h1 = (int)(g.MeasureString(text4,theFont,w2,strFormat)).Height + 4;
 				h2 = (int)(g.MeasureString(text5,theFont,w2,strFormat)).Height + 4;
 				h3 = (int)(g.MeasureString(text6,theFont,w2,strFormat)).Height + 4;
 				hg = h1 + h2 + h3;
 			}			
-			// Remarks cut down to no more than their heading keep just the heading, without a
-			// dangling line break.
+			// Remarks and attachment cut down to no more than their heading keep just the
+			// heading, without a dangling line break.
 			if (text5.Length < 13)
 			{
 				text5 = "Bemerkungen:";
+			}
+			if (text6.Length < 8)
+			{
+				text6 = "Anhang:";
 			}
 			p2 = p3 = p4 = p4 = p5 = p6 = p7 = p1;
 			w1 = 120;
@@ -887,6 +905,21 @@ namespace TalreLor
 			// The content column is 250 narrower, since the recipients take that width. The bottom
 			// row takes the greater height of the two.
 			h3 = (int)(g.MeasureString(text9,theFont,w2 - 250 - 4,strFormat)).Height + 4;
+			// Shortens the taller of content and recipients by a tenth per pass until the order
+			// fits on an empty page, less 75, as printEtbEntry does. Else it would never fit.
+			while (h1 + h2 + Math.Max(int1, h3) > maxHeightPage - 75)
+			{
+				if (int1 > h3)
+				{
+					text8 = text8.Substring(0,text8.Length - text8.Length / 10);
+					int1 = (int)(g.MeasureString(text8,theFont,w2,strFormat)).Height + 4;
+				}
+				else
+				{
+					text9 = text9.Substring(0,text9.Length - text9.Length / 10);
+					h3 = (int)(g.MeasureString(text9,theFont,w2 - 250 - 4,strFormat)).Height + 4;
+				}
+			}
 			if (int1 > h3)
 			{
 				h3 = int1;
@@ -974,7 +1007,7 @@ namespace TalreLor
 			int2 = p1.X + (int)(layoutRect.Width / 12) * 5;
 			// A name that would run into the strength column at 5/12 of the width is marked with
 			// "../" in front. Its start is then set so that it ends just before that column.
-			if ((p2.X + int3) > int2)
+			if (int3 > int2)
 			{
 				text1 = text1.Insert(0,"../");
 				p2.X = p1.X + (int)(layoutRect.Width / 12) * 5 - int1 - 10 - theFont.Height;
@@ -1201,6 +1234,8 @@ namespace TalreLor
 				p1.Y = p1.Y + 10;
 				// Subtracts the header height from the remaining height, counted from pStart.
 				layoutRect.Height = layoutRect.Height - p1.Y + pStart.Y;
+				fNameFont.Dispose();
+				bNameFont.Dispose();
 			}
 		}
 		
@@ -1284,6 +1319,7 @@ namespace TalreLor
 				}
                 else
                 {
+                    myOptdialog.Dispose();
                     return true;
                 }
             }
@@ -1322,6 +1358,7 @@ namespace TalreLor
 				tmpgraphobject.Print(tmpgraph,0,0,bPrintRufname);
 			}
 			tmpgraph.Save();
+			tmpgraph.Dispose();
 		}
 	}
 }
