@@ -68,7 +68,7 @@ namespace TalreLor
     {
       // Maps 0..100 percent to alpha 0..255, truncated; for example 50 gives 127 and 100 gives
       // 255.
-      Color ctrans = Color.FromArgb((int)(transparency * 2.55), backcolor);
+      Color ctrans = Color.FromArgb(transparency * 255 / 100, backcolor);
       // With a pattern only the hatch lines carry the colour and the gaps stay transparent;
       // otherwise the whole area is filled.
       if (usestyle)

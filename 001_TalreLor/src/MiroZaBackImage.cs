@@ -116,11 +116,14 @@ namespace TalreLor
 						(float) this.thePoint.Y,
 						this.theImage.Width * this.imgsize,
 						this.theImage.Height * this.imgsize);
-					g.FillRectangle(new SolidBrush(Color.Blue), 
+					myPen.Dispose();
+					SolidBrush myBrush = new SolidBrush(Color.Blue);
+					g.FillRectangle(myBrush, 
 						(int) this.thePoint.X,
 						(int) this.thePoint.Y,
 						5,
 						5);
+					myBrush.Dispose();
 				}
 			}
 		}
@@ -224,6 +227,11 @@ namespace TalreLor
 			{
 				Bitmap myBitmap = new Bitmap(this.originalImage, 
 					nSize);
+				// Das vorige Ergebnis einer Größenänderung wird freigegeben, das Original nie.
+				if (this.theImage != this.originalImage) 
+				{
+					this.theImage.Dispose();
+				}
 				this.theImage = myBitmap;
 			}
 			else 

@@ -105,8 +105,10 @@ namespace TalreLor
         Pen pen = new Pen(thePenColor, thePenWidth); 
         pen.DashStyle = linienart;
         // The fill goes first so the outline stays on top.
-        g.FillEllipse(this.FillBrush(), rect);
+        using (Brush brush = this.FillBrush())
+          g.FillEllipse(brush, rect);
         g.DrawEllipse(pen, rect);
+        pen.Dispose();
 
 
         if (bChecked)
@@ -114,7 +116,9 @@ namespace TalreLor
           Pen pen2 = new Pen(Color.Blue, 2.0f);
           g.DrawEllipse(pen2, rect);
           // Only the bottom right resize handle is marked, as an outline square.
-          g.DrawRectangle(new Pen(Color.Blue, 2.0f), rect.X + rect.Width-5, rect.Y + rect.Height -5, 5, 5);
+          using (Pen handlePen = new Pen(Color.Blue, 2.0f))
+            g.DrawRectangle(handlePen, rect.X + rect.Width-5, rect.Y + rect.Height -5, 5, 5);
+          pen2.Dispose();
         }
       }
     }
@@ -128,8 +132,10 @@ namespace TalreLor
       Rectangle prRect = rect;
       prRect.Offset(offsX, offsY);
       Pen pen = new Pen(thePenColor, thePenWidth); 
-      g.FillEllipse(FillBrush(), prRect);
+      using (Brush brush = FillBrush())
+        g.FillEllipse(brush, prRect);
       g.DrawEllipse(pen, prRect);
+      pen.Dispose();
     }
 
     public Image getImage()

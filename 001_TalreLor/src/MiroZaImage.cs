@@ -70,8 +70,10 @@ namespace TalreLor
 
         if (this.bChecked)
         {
-          g.DrawRectangle(new Pen(Color.Blue, 2.0f), thePoint.X, thePoint.Y, theImage.Width*imgsize, theImage.Height*imgsize);
-          g.FillRectangle(new SolidBrush(Color.Blue), thePoint.X, thePoint.Y, 5, 5);
+          using (Pen pen = new Pen(Color.Blue, 2.0f))
+            g.DrawRectangle(pen, thePoint.X, thePoint.Y, theImage.Width*imgsize, theImage.Height*imgsize);
+          using (SolidBrush brush = new SolidBrush(Color.Blue))
+            g.FillRectangle(brush, thePoint.X, thePoint.Y, 5, 5);
         }
       }
     }
@@ -139,6 +141,8 @@ namespace TalreLor
       {
         // Bitmap class with Size as constructor will squeeze the image to fit the size you specify.
         Bitmap tempBmp = new Bitmap(originalImage, size);
+        // The previous resized bitmap is released, the original never.
+        if (theImage != originalImage) theImage.Dispose();
         this.theImage = tempBmp;
       }
       else

@@ -108,16 +108,21 @@ namespace TalreLor
         Pen pen = new Pen(thePenColor, thePenWidth); 
         pen.DashStyle = linienart;
         // The fill goes first so the outline stays on top of it.
-        g.FillRectangle(this.FillBrush(), rect);
+        using (Brush brush = this.FillBrush())
+          g.FillRectangle(brush, rect);
         g.DrawRectangle(pen, rect);
+        pen.Dispose();
 
         if (bChecked)
         {
           Pen pen2 = new Pen(Color.Blue, 2.0f);
           g.DrawRectangle(pen2, rect.X, rect.Y, rect.Width, rect.Height);
-          g.FillRectangle(new SolidBrush(Color.Blue), rect.X, rect.Y, 5, 5);
+          using (SolidBrush handleBrush = new SolidBrush(Color.Blue))
+            g.FillRectangle(handleBrush, rect.X, rect.Y, 5, 5);
           // The top left handle is filled and the bottom right one is drawn only as an outline.
-          g.DrawRectangle(new Pen(Color.Blue, 2.0f), rect.X + rect.Width-5, rect.Y + rect.Height -5, 5, 5);
+          using (Pen handlePen = new Pen(Color.Blue, 2.0f))
+            g.DrawRectangle(handlePen, rect.X + rect.Width-5, rect.Y + rect.Height -5, 5, 5);
+          pen2.Dispose();
         }
       }
     }
@@ -133,8 +138,10 @@ namespace TalreLor
       Rectangle prRect = rect;
       prRect.Offset(offsX, offsY);
       Pen pen = new Pen(thePenColor, thePenWidth); 
-      g.FillRectangle(FillBrush(), prRect);
+      using (Brush brush = FillBrush())
+        g.FillRectangle(brush, prRect);
       g.DrawRectangle(pen, prRect); 
+      pen.Dispose();
     }
 
     public Image getImage()

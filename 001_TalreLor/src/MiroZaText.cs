@@ -176,13 +176,17 @@ namespace TalreLor
         // font and text length. The cast truncates, so 52.8 becomes 52.
         SizeF sF = g.MeasureString(this.theText, this.theFont);
 				//Texthintergrund
-				g.FillRectangle(new SolidBrush(this.backColor),
+				SolidBrush backBrush = new SolidBrush(this.backColor);
+				g.FillRectangle(backBrush,
 					new Rectangle(thePoint.X,
 					thePoint.Y,
 					(int)sF.Width,
 					(int)sF.Height));
+				backBrush.Dispose();
 
-        g.DrawString(this.theText, this.theFont, new SolidBrush(this.theColor), this.thePoint);
+        SolidBrush textBrush = new SolidBrush(this.theColor);
+        g.DrawString(this.theText, this.theFont, textBrush, this.thePoint);
+        textBrush.Dispose();
 
 				// The 5x5 square at the origin marks the grab handle that checkShape reports as
 				// "startrect".
@@ -194,11 +198,14 @@ namespace TalreLor
 						thePoint.Y,
 						(int)sF.Width,
 						(int)sF.Height));
-					g.FillRectangle(new SolidBrush(Color.Blue), 
+					myPen.Dispose();
+					SolidBrush myBrush = new SolidBrush(Color.Blue);
+					g.FillRectangle(myBrush, 
 						(int) this.thePoint.X,
 						(int) this.thePoint.Y,
 						5,
 						5);
+					myBrush.Dispose();
 				}
 			}
 		}
@@ -222,13 +229,17 @@ namespace TalreLor
 			SizeF sF = g.MeasureString(this.theText, this.theFont);
 
 			//Texthintergrund
-			g.FillRectangle(new SolidBrush(Color.White),
+			SolidBrush backBrush = new SolidBrush(Color.White);
+			g.FillRectangle(backBrush,
 				new Rectangle(thePoint.X + offsX,
 				thePoint.Y + offsY,
 				(int)sF.Width,
 				(int)sF.Height));
+			backBrush.Dispose();
 
-			g.DrawString(this.theText, this.theFont, new SolidBrush(this.theColor), tPoint);
+			SolidBrush textBrush = new SolidBrush(this.theColor);
+			g.DrawString(this.theText, this.theFont, textBrush, tPoint);
+			textBrush.Dispose();
 
 		}
 
