@@ -77,8 +77,8 @@ namespace MiroZaTests
 
         /// <summary>
         /// Wartet, bis der Startbildschirm des MainForm auf seinem eigenen Thread geschlossen ist:
-        /// ein zweiter UI-Thread lässt unter Mono spätere Tests hängen. CloseForm wird wiederholt,
-        /// weil der erste Aufruf vor dem Anlegen des Fensters kommen kann.
+        /// ein zweiter UI-Thread lässt unter Mono spätere Tests hängen. CloseForm schließt auch
+        /// einen Startbildschirm, der noch offen ist.
         /// </summary>
         public static void AwaitSplashClosed()
         {

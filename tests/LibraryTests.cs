@@ -230,7 +230,8 @@ namespace MiroZaTests
 
         /// <summary>
         /// Die Dateisicht zeigt jedes lesbare Bild mit seinem Vorschaubild; eine Datei, die kein
-        /// Bild ist, bricht die Liste nicht ab.
+        /// Bild ist, bricht die Liste nicht ab. Ein seit dem Einlesen gelöschter Ordner wird
+        /// beim Aufklappen und Anwählen entfernt, ohne Absturz.
         /// </summary>
         [Fact]
         public void FileTabShowsImageFilesOfFolderAsThumbnails()
@@ -244,6 +245,8 @@ namespace MiroZaTests
             new Bitmap(80, 60).Save(Path.Combine(dir, "GROSS.PNG"), ImageFormat.Png);
             File.WriteAllText(Path.Combine(dir, "kaputt.png"), "kein Bild");
             File.WriteAllText(Path.Combine(dir, "notiz.txt"), "kein Bild");
+            Directory.CreateDirectory(Path.Combine(dir, "alt", "a"));
+            Directory.CreateDirectory(Path.Combine(dir, "neu", "n"));
 
             MiroZaFileSysInterface files = new MiroZaFileSysInterface();
             files.CreateControl();
@@ -255,6 +258,17 @@ namespace MiroZaTests
             Bitmap thumbnail = (Bitmap)list.LargeImageList.Images[list.Items.Cast<ListViewItem>().Single(i => i.Text == "karte.png").ImageIndex];
             Assert.Equal(new Size(50, 35), thumbnail.Size);
             Assert.Equal(Color.Red.ToArgb(), thumbnail.GetPixel(25, 17).ToArgb());
+
+            // Ordner, die nach dem Einlesen gelöscht wurden
+            TreeNode node = Find<TreeView>(files, "tVFileSys").SelectedNode;
+            TreeNode first = node.Nodes[0], second = node.Nodes[1];
+            Directory.Delete(Path.Combine(dir, first.Text), true);
+            node.Collapse();
+            node.Expand();
+            Assert.Single(second.Nodes);
+            Directory.Delete(Path.Combine(dir, second.Text), true);
+            node.TreeView.SelectedNode = second;
+            Assert.Empty(node.Nodes);
             Directory.Delete(dir, true);
         }
     }

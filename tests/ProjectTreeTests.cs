@@ -266,5 +266,34 @@ namespace MiroZaTests
             }
             return c.Controls.Cast<Control>().Select(EditorService).FirstOrDefault(x => x != null);
         }
+
+        /// <summary>
+        /// Ein leeres Feld und eine Zahl über 32767: je eine Warnung, kein OK, die Stärke
+        /// bleibt.
+        /// </summary>
+        [Fact]
+        public void EmptyOrTooLargeStaerkeIsWarnedAndNotTaken()
+        {
+            Click(Hlf2 + "\\Trupp B");
+            List<string> results = new List<string>();
+            Dialogs.OnDialog("MiroZaStaerkeEingabe", f =>
+            {
+                foreach (string he in new[] { "", "40000" })
+                {
+                    f.Controls["tBHe"].Text = he;
+                    Dialogs.OnDialog("MessageBoxForm", box => { results.Add(Dialogs.MessageText(box)); box.Close(); });
+                    try { ((Button)f.AcceptButton).PerformClick(); }
+                    catch (Exception e) { results.Add(e.GetType().Name); }
+                    results.Add(f.DialogResult.ToString());
+                }
+                ((Button)f.CancelButton).PerformClick();
+            });
+
+            EditWithEditor("Staerke");
+
+            Assert.Equal(new[] { "Ungültige Eingabe", "None", "Ungültige Eingabe", "None" }, results);
+            Assert.Equal("0/0/0=0", project.TacticalElements[Hlf2 + "\\Trupp B"].Staerke.ToString());
+            Assert.Empty(Diary);
+        }
     }
 }

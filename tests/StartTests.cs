@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using TalreLor;
 using Xunit;
 
@@ -38,6 +40,20 @@ namespace MiroZaTests
             Assert.Equal("Lage erkundet", project.EinsatzTageBuch.Values.Single().Inhalt);
             form.Dispose();
             Directory.Delete(dir, true);
+        }
+
+        /// <summary>
+        /// CloseForm gleich nach ShowSplashScreen schließt den Startbildschirm.
+        /// </summary>
+        [Fact]
+        public void SplashClosedRightAfterItsStartCloses()
+        {
+            MiroZaSplashScreen.ShowSplashScreen();
+            MiroZaSplashScreen.CloseForm();
+            Thread.Sleep(1000);
+            bool open = Application.OpenForms.OfType<MiroZaSplashScreen>().Any();
+            Dialogs.AwaitSplashClosed();
+            Assert.False(open);
         }
     }
 }

@@ -149,6 +149,9 @@ namespace TalreLor
         private void updatelVFiles(string thePath)
         {
             lVFiles.Items.Clear();
+            // The list of the previous folder is released.
+            if (lVFiles.LargeImageList != null)
+                lVFiles.LargeImageList.Dispose();
 
             DirectoryInfo dirInfo;     
             Image image;
@@ -237,7 +240,10 @@ namespace TalreLor
 
                 // Loads grandchildren one level ahead so the expanded children show an expand mark
                 // only if they have subfolders.
-                foreach (TreeNode node in e.Node.Nodes)
+                // Walks a copy, since AllSubDirectories removes a child whose folder has vanished.
+                TreeNode[] children = new TreeNode[e.Node.Nodes.Count];
+                e.Node.Nodes.CopyTo(children, 0);
+                foreach (TreeNode node in children)
                 {
                     if (node.Nodes.Count == 0)
                         AllSubDirectories(node);
@@ -264,6 +270,11 @@ namespace TalreLor
                 AllSubDirectories(e.Node);
             }
             tVFileSys.Refresh();
+
+            // A folder that has vanished since its scan was removed from the tree just now, and
+            // there are no files to show.
+            if (e.Node.TreeView == null)
+                return;
 
             updatelVFiles(e.Node.FullPath); 
         }

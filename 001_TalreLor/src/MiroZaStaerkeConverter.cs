@@ -8,8 +8,8 @@ namespace TalreLor
 	{
 		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
 		{
-			// Conversion to MiroZaStaerke is reported as possible. ConvertTo handles only string
-			// itself and passes other targets to the base class.
+			// Conversion to MiroZaStaerke is reported as possible. ConvertTo handles string and
+			// MiroZaStaerke itself and passes other targets to the base class.
 			if (destinationType == typeof(MiroZaStaerke))
 			{
 				return true;
@@ -25,6 +25,12 @@ namespace TalreLor
 				MiroZaStaerke stAusgabe = (MiroZaStaerke)value;
 				// Uses the same text as MiroZaStaerke.ToString, for example "1/2/5=8".
 				return stAusgabe.Fuehrer.ToString() + "/" + stAusgabe.Unterfuehrer.ToString() + "/" + stAusgabe.Helfer.ToString() + "=" + stAusgabe.Gesamt.ToString();
+			}
+
+			// The own type is handed back unchanged.
+			if (destinationType == typeof(MiroZaStaerke) && value is MiroZaStaerke)
+			{
+				return value;
 			}
 
 			return base.ConvertTo(context, culture, value, destinationType);

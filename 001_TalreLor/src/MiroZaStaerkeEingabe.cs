@@ -27,18 +27,20 @@ namespace TalreLor
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            // If any field is empty, no value is written and a warning is shown.
-            if (tBFue.Text != "" && tBUfue.Text != "" && tBHe.Text != "")
+            short fue, ufue, he;
+            // If any field is empty or above 32767, no value is written, a warning is shown and
+            // the dialog does not return OK.
+            if (short.TryParse(tBFue.Text, out fue) && short.TryParse(tBUfue.Text, out ufue) && short.TryParse(tBHe.Text, out he))
             {
-                // Convert.ToInt16 throws OverflowException above 32767.
-                Staerke.Fuehrer = Convert.ToInt16(tBFue.Text);
-                Staerke.Unterfuehrer = Convert.ToInt16(tBUfue.Text);
-                Staerke.Helfer = Convert.ToInt16(tBHe.Text);
+                Staerke.Fuehrer = fue;
+                Staerke.Unterfuehrer = ufue;
+                Staerke.Helfer = he;
             }
             else
             {
                 MessageBox.Show("Ungültige Eingabe", "Stärke",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                DialogResult = DialogResult.None;
             }
         }
     }
