@@ -208,6 +208,35 @@ namespace MiroZaTests
         }
 
         [Fact]
+        public void ClickBetweenStepsSelectsSteepLine()
+        {
+            Button("toolStripButtonLine");
+            Drag(100, 100, 110, 200);
+            Key(Keys.Escape);
+            // Die Linie läuft bei y = 155 durch x = 105,5.
+            Click(105, 155);
+            Assert.True(Single(typeof(MiroZaLine)).ShapeSelected());
+        }
+
+        [Fact]
+        public void EndHandleResizesScaledAndTurnedUnits()
+        {
+            MiroZaTaktischesElement a = new MiroZaTaktischesElement(new MiroZaZeichen("A", new Bitmap(40, 20)), 1, new Point(100, 100), 2f);
+            MiroZaTaktischesElement b = new MiroZaTaktischesElement(new MiroZaZeichen("B", new Bitmap(40, 20)), 1, new Point(300, 100), 2f);
+            project.TacticalElements.Add("2 - Lagekarte\\A", a);
+            project.TacticalElements.Add("2 - Lagekarte\\B", b);
+            map.Project = project.ExportProjectArrayList();
+            Click(120, 120);
+            Button("toolStripButtonRotate");
+            // A steht nun hochkant (40x80). Beide auswählen und am Endpunkt von A um 20/20 ziehen:
+            // bei Faktor 2 je 10/10 Pixel mehr im Bild.
+            Drag(90, 90, 500, 300);
+            Drag(140, 180, 160, 200);
+            Assert.Equal(new Size(60, 100), a.getRect().Size);
+            Assert.Equal(new Size(100, 60), b.getRect().Size);
+        }
+
+        [Fact]
         public void DeleteKeyRemovesSelectedShapeFromProject()
         {
             DrawRect();
@@ -228,9 +257,14 @@ namespace MiroZaTests
             Key(Keys.Escape);
             IFSoftGraphics line = Single(typeof(MiroZaLine));
 
+            // Ein Rechteck einer anderen Karte im Rahmen ist unsichtbar und bleibt unausgewählt.
+            MiroZaRect other = new MiroZaRect(new Rectangle(320, 290, 20, 20), Color.Black, 1, 2);
+            project.AddGraphicalElement(other);
+
             Drag(280, 280, 420, 320);
             Assert.True(line.ShapeSelected());
             Assert.False(rect.ShapeSelected());
+            Assert.False(other.ShapeSelected());
         }
 
         [Fact]

@@ -396,6 +396,7 @@ namespace TalreLor
                         panelAddImg(imgCrop.CropImage);
                     }
                 }
+                imgCrop.Dispose();
             }
             // Marks every key as an input key so that arrow keys reach this handler instead of
             // moving focus to the next control.
@@ -756,10 +757,9 @@ namespace TalreLor
                             {
                                 // The drag offset is divided by the shape's scale so the shape can
                                 // resize in unscaled units. Example: a 50-unit drag at scale 0.5
-                                // becomes 100.
-                                targetPoint.X = (int)(targetPoint.X / aClass.getImgSize());
-                                targetPoint.Y = (int)(targetPoint.Y / aClass.getImgSize());
-                                aClass.resize(targetPoint, bstrPoint);
+                                // becomes 100. Each shape divides the drag offset on its own.
+                                Point sizePoint = new Point((int)(targetPoint.X / aClass.getImgSize()), (int)(targetPoint.Y / aClass.getImgSize()));
+                                aClass.resize(sizePoint, bstrPoint);
                                 bImgChange = true;
                             }
                         }
@@ -814,9 +814,10 @@ namespace TalreLor
                                     while (msClass.MoveNext())
                                     {
                                         IFSoftGraphics aClass = (IFSoftGraphics)msClass.Current;
-                                        // Rubber band selection takes only shapes lying completely
-                                        // inside the rectangle. All others lose their selection.
-                                        if (isSelRect.Contains(aClass.getRect()))
+                                        // Rubber band selection takes only shapes of this map lying
+                                        // completely inside the rectangle. All others lose their
+                                        // selection.
+                                        if (aClass.getMapId() == this.id && isSelRect.Contains(aClass.getRect()))
                                         {
                                             aClass.SelectShape(true);
                                         }
@@ -978,14 +979,17 @@ namespace TalreLor
                 // Exported at zoom 1 on white, no matter what the screen zoom is.
                 Bitmap bmp = new Bitmap((int)(panelMap.Width / zoom), (int)(panelMap.Height / zoom));
                 Graphics g = Graphics.FromImage(bmp);
-                g.FillRectangle(new System.Drawing.SolidBrush(Color.White), 0, 0, bmp.Width, bmp.Height);
+                using (Brush b = new System.Drawing.SolidBrush(Color.White))
+                    g.FillRectangle(b, 0, 0, bmp.Width, bmp.Height);
                 IEnumerator msClass = project.GetEnumerator();
                 while (msClass.MoveNext())
                 {
                     ((IFSoftGraphics)(msClass.Current)).Draw(g, this.id, showInfo);
                 }
+                g.Dispose();
                 // speichert die Mapdatei als .jpg
                 bmp.Save(aSaveFileDialog.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bmp.Dispose();
             }
             aSaveFileDialog.Dispose();
         }
@@ -1080,6 +1084,7 @@ namespace TalreLor
                         }
                     }
                 }
+                p.Dispose();
             }
             if (panelMap.Cursor == Cursors.Cross && bDrawEdit)
             {
@@ -1096,10 +1101,12 @@ namespace TalreLor
                 {
                     g.DrawRectangle(p, Rect(startPoint, actPoint));
                 }
+                p.Dispose();
             }
             if (panelMap.Cursor == Cursors.IBeam && bDrawEdit)
             {
-                g.DrawString(userText, actFont, new System.Drawing.SolidBrush(actColor), actPoint);
+                using (Brush b = new System.Drawing.SolidBrush(actColor))
+                    g.DrawString(userText, actFont, b, actPoint);
             }
             if (panelMap.Cursor == Cursors.SizeNWSE && bShapeEdit)
             {
@@ -1162,6 +1169,7 @@ namespace TalreLor
 
                     g.DrawRectangle(p, Rect(resizePoint, tmpPoint));
                 }
+                p.Dispose();
             }
             if (!bShapeEdit && !bDrawEdit)
             {
@@ -1176,6 +1184,7 @@ namespace TalreLor
                     p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
                 }
                 g.DrawRectangle(p, Rect(startPoint, actPoint));
+                p.Dispose();
             }
         }
 
@@ -1426,7 +1435,8 @@ namespace TalreLor
 
             Bitmap bmp = new Bitmap((int)(panelMap.Width / zoom), (int)(panelMap.Height / zoom));
             Graphics g = Graphics.FromImage(bmp);
-            g.FillRectangle(new System.Drawing.SolidBrush(Color.LightGray), 0, 0, bmp.Width, bmp.Height);
+            using (Brush b = new System.Drawing.SolidBrush(Color.LightGray))
+                g.FillRectangle(b, 0, 0, bmp.Width, bmp.Height);
             IEnumerator msClass = project.GetEnumerator();
             while (msClass.MoveNext())
             {
@@ -1460,6 +1470,9 @@ namespace TalreLor
 
             Rectangle myRectangle = new Rectangle(myPosition, mySize);
             g.DrawRectangle(p, myRectangle);
+            p.Dispose();
+            g.Dispose();
+            graphics.Dispose();
             return bmp;
         }
 
@@ -1509,12 +1522,14 @@ namespace TalreLor
             // tmpRect must therefore lie within the panel size divided by zoom.
             Bitmap bmp = new Bitmap((int)(panelMap.Width / zoom), (int)(panelMap.Height / zoom));
             Graphics g2 = Graphics.FromImage(bmp);
-            g2.FillRectangle(new System.Drawing.SolidBrush(Color.White), 0, 0, bmp.Width, bmp.Height);
+            using (Brush b = new System.Drawing.SolidBrush(Color.White))
+                g2.FillRectangle(b, 0, 0, bmp.Width, bmp.Height);
             IEnumerator msClass = project.GetEnumerator();
             while (msClass.MoveNext())
             {
                 ((IFSoftGraphics)(msClass.Current)).Draw(g2, this.id, showInfo);
             }
+            g2.Dispose();
          
             System.Drawing.Imaging.PixelFormat pF = bmp.PixelFormat;
             Bitmap cloneBmp = bmp.Clone(tmpRect, pF);
@@ -1548,11 +1563,15 @@ namespace TalreLor
             // The title is drawn before ScaleTransform, so it keeps its size when the image is
             // shrunk. It uses the text of the first open form.
             g.DrawString(mapTitle, myFont, myBrush, titleRect);
+            myFont.Dispose();
+            myBrush.Dispose();
             if (fMaxZoomVert < 1 || fMaxZoomHorizon < 1) //Überschreitung von vert. oder horiz. skalieren
             {
                 if (fMaxZoomVert <= fMaxZoomHorizon) { g.ScaleTransform(fMaxZoomVert, fMaxZoomVert); } else { g.ScaleTransform(fMaxZoomHorizon, fMaxZoomHorizon); }
             }
             g.DrawImage(cloneBmp, ptUpperLeft);
+            cloneBmp.Dispose();
+            bmp.Dispose();
         }
 
         /// <summary>

@@ -112,6 +112,7 @@ namespace TalreLor
         Pen pen = new Pen(thePenColor, thePenWidth);
         pen.DashStyle = linienart;
         g.DrawLine(pen, startPoint, endPoint);
+        pen.Dispose();
 
         // The selection is drawn over the line as a blue line with 5x5 handles centred on both end
         // points.
@@ -119,8 +120,12 @@ namespace TalreLor
         {
           Pen pen2 = new Pen(Color.Blue, 2.0f);
           g.DrawLine(pen2, startPoint, endPoint);
-          g.FillRectangle(new SolidBrush(Color.Blue), startPoint.X - 2.5f, startPoint.Y - 2.5f, 5, 5);
-          g.FillRectangle(new SolidBrush(Color.Blue), endPoint.X - 2.5f, endPoint.Y - 2.5f, 5, 5);
+          pen2.Dispose();
+          using (SolidBrush brush = new SolidBrush(Color.Blue))
+          {
+            g.FillRectangle(brush, startPoint.X - 2.5f, startPoint.Y - 2.5f, 5, 5);
+            g.FillRectangle(brush, endPoint.X - 2.5f, endPoint.Y - 2.5f, 5, 5);
+          }
         }
       }
     }
@@ -142,6 +147,7 @@ namespace TalreLor
       Pen pen = new Pen(thePenColor, thePenWidth); 
 
       g.DrawLine(pen, prSt, prEnd);   
+      pen.Dispose();
     }
 
     public Image getImage()
@@ -203,7 +209,8 @@ namespace TalreLor
       
       // Line PRUEFER gestartet...
       double myStep;
-      // The first step already lies one pixel past the start point, so the start pixel itself is
+      double myParts;
+      // The first step already lies one step past the start point, so the start pixel itself is
       // never tested by these loops.
       if (this.startPoint.X < this.endPoint.X)
       {
@@ -213,10 +220,13 @@ namespace TalreLor
           double diffX = System.Math.Abs(this.endPoint.X - this.startPoint.X);
           // Rise per pixel step in X; for example start (0,0) and end (10,5) give 0.5.
           myStep =  diffY / diffX;
-          for (int i = this.startPoint.X; i <= this.endPoint.X; i++) 
+          // A steep line splits each X step into parts, so that Y also moves at most one pixel
+          // per step and the corridor has no gaps; for example a rise of 10 gives 10 parts.
+          myParts = System.Math.Ceiling(myStep);
+          for (double i = this.startPoint.X; i <= this.endPoint.X; i += 1.0 / myParts) 
           {
-            varpt.X += 1.0f;
-            varpt.Y = (float)(varpt.Y + myStep);
+            varpt.X += (float)(1.0 / myParts);
+            varpt.Y = (float)(varpt.Y + myStep / myParts);
             // das ganze bildet einen 6x6 Pixel Korridor
             if (gPt.X > varpt.X - 3.0f && gPt.X < varpt.X + 3.0f && gPt.Y > varpt.Y - 3.0f && gPt.Y < varpt.Y + 3.0f)
               return true;
@@ -227,10 +237,11 @@ namespace TalreLor
           double diffY = System.Math.Abs(this.endPoint.Y - this.startPoint.Y);
           double diffX = System.Math.Abs(this.endPoint.X - this.startPoint.X);
           myStep = diffY / diffX;
-          for (int i = this.startPoint.X; i <= this.endPoint.X; i++)
+          myParts = System.Math.Ceiling(myStep);
+          for (double i = this.startPoint.X; i <= this.endPoint.X; i += 1.0 / myParts)
           {
-            varpt.X += 1.0f;
-            varpt.Y = (float)(varpt.Y - myStep);
+            varpt.X += (float)(1.0 / myParts);
+            varpt.Y = (float)(varpt.Y - myStep / myParts);
             if (gPt.X > varpt.X - 3.0f && gPt.X < varpt.X + 3.0f && gPt.Y > varpt.Y - 3.0f && gPt.Y < varpt.Y + 3.0f)
               return true;
           }
@@ -257,10 +268,11 @@ namespace TalreLor
           double diffY = System.Math.Abs(this.endPoint.Y - this.startPoint.Y);
           double diffX = System.Math.Abs(this.endPoint.X - this.startPoint.X);
           myStep = diffY / diffX;
-          for (int i = this.startPoint.X; i >= this.endPoint.X; i--)
+          myParts = System.Math.Ceiling(myStep);
+          for (double i = this.startPoint.X; i >= this.endPoint.X; i -= 1.0 / myParts)
           {
-            varpt.X -= 1.0f;
-            varpt.Y = (float)(varpt.Y + myStep);
+            varpt.X -= (float)(1.0 / myParts);
+            varpt.Y = (float)(varpt.Y + myStep / myParts);
             if (gPt.X > varpt.X - 3.0f && gPt.X < varpt.X + 3.0f && gPt.Y > varpt.Y - 3.0f && gPt.Y < varpt.Y + 3.0f)
               return true;
           }
@@ -270,10 +282,11 @@ namespace TalreLor
           double diffY = System.Math.Abs(this.endPoint.Y - this.startPoint.Y);
           double diffX = System.Math.Abs(this.endPoint.X - this.startPoint.X);
           myStep = diffY / diffX;
-          for (int i = this.startPoint.X; i >= this.endPoint.X; i--)
+          myParts = System.Math.Ceiling(myStep);
+          for (double i = this.startPoint.X; i >= this.endPoint.X; i -= 1.0 / myParts)
           {
-            varpt.X -= 1.0f;
-            varpt.Y = (float)(varpt.Y - myStep);
+            varpt.X -= (float)(1.0 / myParts);
+            varpt.Y = (float)(varpt.Y - myStep / myParts);
             if (gPt.X > varpt.X - 3.0f && gPt.X < varpt.X + 3.0f && gPt.Y > varpt.Y - 3.0f && gPt.Y < varpt.Y + 3.0f)
               return true;
           }

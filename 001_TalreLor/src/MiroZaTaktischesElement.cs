@@ -246,6 +246,7 @@ namespace TalreLor
                     string dauer = span.Days.ToString() + "Tg. " + span.Hours.ToString() + "Std. " + span.Minutes.ToString() + "Min. ";
                     verlauf = verlauf + "\r\n" + timestamp + "  -  " + this.status + " (letzter Status: " + dauer + ")";
                 }
+                ze.Dispose();
             }
             get
             {
@@ -383,34 +384,35 @@ namespace TalreLor
                         rect = new Rectangle(pt, szSize);
                         
                         g.FillRectangle(BkGnd, rect);
-                        g.DrawRectangle(new Pen(theBrush), rect);
+                        using (Pen pen = new Pen(theBrush))
+                            g.DrawRectangle(pen, rect);
                         
                         szSize = szText;
                         pt.X = (int)(position.X - szSize.Width - 3);
                         // Centres the text vertically on the scaled symbol, shifted 5 pixels down.
                         pt.Y = (int)(position.Y + 5 + theImage.Height * imgsize / 2 - szSize.Height/2);
-                        g.DrawString(info, one, new SolidBrush(InfoColor), pt);
+                        g.DrawString(info, one, theBrush, pt);
                         
                         szSize = szsOL;
 						// Location and strength are centred horizontally under the symbol, 3
 						// pixels below it.
 						pt.X = (int)(position.X + theImage.Width * imgsize / 2 - szSize.Width/2);
 						pt.Y = (int)(position.Y + theImage.Height * imgsize + 3);
-                        g.DrawString(sOL, one, new SolidBrush(InfoColor), pt);
+                        g.DrawString(sOL, one, theBrush, pt);
                         
                         szSize = szsOboL;
 						pt.X = (int)(position.X + theImage.Width * imgsize + 3);
 						pt.Y = (int)(position.Y + 5 + theImage.Height * imgsize / 2 - szSize.Height/2);
-                        g.DrawString(sOboL, one, new SolidBrush(InfoColor), pt);
+                        g.DrawString(sOboL, one, theBrush, pt);
                     }
                     else
                     {
                         info = rufname + "\n" + staerke.ToString();
                         szSize = Size.Round(g.MeasureString(info, one));                                                
 						szSize.Height += (int)(theImage.Height * imgsize) + 10;
-						if(szSize.Width <= theImage.Width)
+						if(szSize.Width <= (int)(theImage.Width * imgsize))
                         {
-                            szSize.Width = theImage.Width + 10;
+                            szSize.Width = (int)(theImage.Width * imgsize) + 10;
                             pt = position;
                             pt.X -= 5;
                             pt.Y -= 5;
@@ -426,12 +428,16 @@ namespace TalreLor
                         rect = new Rectangle(pt, szSize);
                         
                         g.FillRectangle(BkGnd, rect);
-                        g.DrawRectangle(new Pen(theBrush), rect);
+                        using (Pen pen = new Pen(theBrush))
+                            g.DrawRectangle(pen, rect);
                         
                         pt.X = position.X;
 						pt.Y = position.Y + (int)(theImage.Height * imgsize) + 3;
                         g.DrawString(info, one, theBrush, pt);
                     }
+                    one.Dispose();
+                    BkGnd.Dispose();
+                    theBrush.Dispose();
                 }
                 // The symbol is drawn after the info box so that it lies on top of the box's
                 // background.
@@ -440,8 +446,10 @@ namespace TalreLor
                 {
                     // The blue 5x5 square marks the top-left corner, where checkShape reports the
                     // "startrect" handle.
-                    g.DrawRectangle(new Pen(Color.Blue, 2f), position.X, position.Y, theImage.Width * imgsize, theImage.Height * imgsize);
-                    g.FillRectangle(new SolidBrush(Color.Blue), position.X, position.Y, 5, 5);
+                    using (Pen pen = new Pen(Color.Blue, 2f))
+                        g.DrawRectangle(pen, position.X, position.Y, theImage.Width * imgsize, theImage.Height * imgsize);
+                    using (Brush brush = new SolidBrush(Color.Blue))
+                        g.FillRectangle(brush, position.X, position.Y, 5, 5);
                 }
             }
         }
@@ -476,7 +484,7 @@ namespace TalreLor
                 szText.Width += 4;
                 pt = position;
                 pt.Y += (int)(theImage.Height * imgsize) + 5 + offsY;
-                pt.X += theImage.Width / 2 - szText.Width / 2 + offsX;
+                pt.X += (int)(theImage.Width * imgsize / 2) - szText.Width / 2 + offsX;
                 
                 rect = new Rectangle(pt, szText);
 
@@ -539,6 +547,10 @@ namespace TalreLor
             // are raised to 10 on each axis.
             aktSize.Width += pt.X;
             aktSize.Height += pt.Y;
+            // After an odd number of turns the size is swapped back to the orientation of the
+            // unrotated source, which the rotations below turn again.
+            if (flipCount % 2 == 1)
+                aktSize = new Size(aktSize.Height, aktSize.Width);
             // When the size matches the original, a plain copy is made so the symbol is not
             // resampled.
             if (aktSize == zeichen.BildDatei.Size)
@@ -551,6 +563,7 @@ namespace TalreLor
                     aktSize.Width = 10;
                 newBmp = new Bitmap(zeichen.BildDatei, aktSize);
             }
+            theImage.Dispose();
             theImage = newBmp;
             // The new bitmap comes from the unrotated source, so the stored rotations are applied
             // again.
