@@ -205,7 +205,10 @@ namespace MiroZaTests
             Drop(library.getZeichen("Stelle"), MapDrop(new Point(5, 5)), null, false);
 
             Assert.Equal("Stelle_1", project.TacticalElements[MiroZaConstants.mainNode2 + "\\Stelle_1"].Rufname);
-            Assert.Equal(2, project.TacticalElements.Count);
+            // Ein Rufname, der nur ein Teil eines vorhandenen ist, bekommt keine Nummer.
+            Drop(library.getZeichen("Stelle"), MapDrop(new Point(5, 5)), "Stell", false);
+            Assert.Equal("Stell", project.TacticalElements[MiroZaConstants.mainNode2 + "\\Stell"].Rufname);
+            Assert.Equal(3, project.TacticalElements.Count);
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Windows.Forms;
 using TalreLor;
@@ -142,32 +143,60 @@ namespace MiroZaTests
         }
 
         /// <summary>
-        /// Eine Datei, die kein Projekt ist, lässt das offene Projekt stehen; Speichern schreibt
-        /// es weiter ganz in seine eigene Datei.
+        /// Eine Datei, die kein Projekt ist, auch eine mit fremden Typen, lässt das offene Projekt
+        /// stehen; Speichern schreibt es weiter ganz in seine eigene Datei.
         /// </summary>
         [Fact]
         public void OpenInvalidFile_SaysNoValidProjectAndKeepsTheOpenOne()
         {
             string file = Path.Combine(dir, "kaputt.fsp");
             File.WriteAllText(file, "kein Projekt");
+            string foreign = Path.Combine(dir, "fremd.fsp");
+            using (FileStream s = File.Create(foreign))
+            {
+                new BinaryFormatter().Serialize(s, new System.Collections.ArrayList { new Uri("http://example.org/") });
+            }
             string own = SavedProject("Einsatz.fsp");
             MiroZaProjectHandling p = NewProject();
             p.OpenProject(own);
-            string message = null;
-            Dialogs.OnDialog("MessageBoxForm", f =>
+            foreach (string invalid in new[] { file, foreign })
             {
-                message = Dialogs.MessageText(f);
-                f.Close();
-            });
+                string message = null;
+                Dialogs.OnDialog("MessageBoxForm", f =>
+                {
+                    message = Dialogs.MessageText(f);
+                    f.Close();
+                });
 
-            p.OpenProject(file);
+                p.OpenProject(invalid);
 
-            Assert.StartsWith("Die Datei ist kein gültiges Projekt", message);
-            Assert.Equal(own, p.ProjectName);
+                Assert.StartsWith("Die Datei ist kein gültiges Projekt", message);
+                Assert.Equal(own, p.ProjectName);
+            }
             Assert.True(p.Save());
             MiroZaProjectHandling q = NewProject();
             q.OpenProject(own);
             AssertFilled(q);
+        }
+
+        /// <summary>
+        /// "Jetzt speichern?" mit Ja, dann abgebrochenes Speichern: das Projekt bleibt.
+        /// </summary>
+        [Fact]
+        public void NewProject_YesWithCancelledSaveKeepsTheProject()
+        {
+            MiroZaProjectHandling p = NewProject();
+            Fill(p);
+            Dialogs.OnDialog("MessageBoxForm", f =>
+            {
+                f.DialogResult = DialogResult.Yes;
+                Dialogs.OnDialog("DialogForm", d => ((Button)d.CancelButton).PerformClick());
+            });
+
+            p.newProject();
+
+            Assert.True(p.ProjectChanged);
+            AssertFilled(p);
         }
 
         [Fact]
@@ -186,14 +215,17 @@ namespace MiroZaTests
         {
             string file = SavedProject("Einsatz.fsp");
             string empty = SavedProject("Leer.fsp", false);
+            MiroZaProjectHandling reader = NewProject();
+            reader.AutoLoad = true;
+            reader.TimerIntervall = 100;
+            // Ohne offene Datei gibt es nichts neu zu laden.
+            DateTime later = DateTime.Now.AddMilliseconds(300);
+            WaitFor(() => DateTime.Now > later);
             // Eine andere Station hält die Datei wie beim Speichern zum Schreiben offen.
             using (FileStream other = new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
             {
-                MiroZaProjectHandling reader = NewProject();
                 reader.OpenProject(file);
                 Assert.Equal("sceptros - " + file + " (Lesemodus)", reader.setTitle());
-                reader.AutoLoad = true;
-                reader.TimerIntervall = 100;
 
                 byte[] newer = File.ReadAllBytes(empty);
                 other.SetLength(0);
@@ -250,6 +282,7 @@ namespace MiroZaTests
             q.Save();
             q.newProject();
             MiroZaProjectHandling p = NewProject();
+            p.AutoEntries = true;
             p.AddEtbEntry(new MiroZaEtbEintrag("Eigener Eintrag"));
             p.ProjectName = Path.Combine(dir, "Ziel.fsp");
             p.Save();
@@ -273,6 +306,15 @@ namespace MiroZaTests
             Assert.Empty(p.GraphicalMapObjects);
             Assert.Empty(p.ProjectNotice);
             Assert.Equal("Wasserversorgung aufbauen", p.Auftreage.Values.Single().Inhalt);
+
+            // Ein zweiter Import bringt Einheiten, die es schon gibt, und bricht ab; danach
+            // schreibt das Projekt seine automatischen Einträge weiter.
+            ChooseFile(source);
+            Dialogs.OnDialog("MirozaImportOptDialog", f => f.AcceptButton.PerformClick());
+            Dialogs.OnDialog("MessageBoxForm", f => f.Close());
+            p.ImportProject();
+            p.AddAuftrag(new MiroZaAuftrag());
+            Assert.StartsWith("Auftrag 2 erstellt", p.EinsatzTageBuch.Values.Last().Inhalt);
         }
 
         [Fact]

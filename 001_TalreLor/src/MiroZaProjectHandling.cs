@@ -265,7 +265,8 @@ namespace TalreLor
                             {
                                 rufname = oldKey;
                                 oldKey = k.Key;
-                                removeString = k.Key.Replace(oldValue, newValue);
+                                // Nur der Teil des übergeordneten Schlüssels wird ersetzt, nicht jedes Vorkommen des alten Namens.
+                                removeString = rufname.Remove(rufname.LastIndexOf("\\") + 1) + newValue + k.Key.Substring(rufname.Length);
                                 oldkeys.Add(new string[2] { oldKey, removeString });
                                 oldKey = rufname;
                             }
@@ -416,27 +417,18 @@ namespace TalreLor
                             key = key.Replace("2 - Lagekarte", "1 - Personal");
                             elementToAdd.setMapId(1);
                         }
+                        // Nur Einheiten mit genau diesem Rufname, auch schon mit Nummer ("Rufname_2"), zählen;
+                        // angehängt wird die höchste Nummer + 1.
                         foreach (KeyValuePair<string, MiroZaTaktischesElement> item2 in tacticalelements)
                         {
-                            if (item2.Key.Contains(elementToAdd.Rufname))
+                            string rufname2 = item2.Key.Substring(item2.Key.LastIndexOf("\\") + 1);
+                            if (rufname2 == elementToAdd.Rufname)
                             {
-                                projektKey2 = item2.Key.LastIndexOf("_");
-                                if (projektKey2 == -1)
-                                {
-                                    number = 1;
-                                }
-                                else
-                                {
-                                    if (int.TryParse(item2.Key.Substring(projektKey2 + 1), out number))
-                                    {
-                                        number = number + 1;
-                                    }
-                                    else
-                                    {
-                                        number = 1;
-                                    }
-                                }
-
+                                number = Math.Max(number, 1);
+                            }
+                            else if (rufname2.StartsWith(elementToAdd.Rufname + "_") && int.TryParse(rufname2.Substring(elementToAdd.Rufname.Length + 1), out projektKey2))
+                            {
+                                number = Math.Max(number, projektKey2 + 1);
                             }
                         }
                         if (number > 0)
@@ -454,7 +446,7 @@ namespace TalreLor
                         catch (Exception ex)
                         {
                             MessageBox.Show("Element mit diesem Namen existiert schon. " + ex.Message);
-                            return;
+                            break;
                         }
                         
                         if (autoentries && key.StartsWith("1 - Personal"))
@@ -953,6 +945,11 @@ namespace TalreLor
         {
             if (file == null)
             {
+                // Neu laden (Autoladen, Aktualisieren) geht nur mit einer offenen Datei.
+                if (fs == null)
+                {
+                    return;
+                }
                 file = fs.Name;
             }
             if (fs != null)
@@ -981,6 +978,7 @@ namespace TalreLor
             if(fs != null)
             {
                 IFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new ProjectBinder();
                 ArrayList opened;
                 try
                 {
@@ -1147,6 +1145,8 @@ namespace TalreLor
                     if (importData != null)
                     {
                         IFormatter formatter = new BinaryFormatter();
+                        formatter.Binder = new ProjectBinder();
+                        bool autoEntriesBackup = autoentries;
                         updateProjectArray();
                         MemoryStream ms = new MemoryStream();
                         formatter.Serialize(ms, projectobjects);
@@ -1160,6 +1160,8 @@ namespace TalreLor
                         }
                         catch (Exception ex)
                         {
+                            // Bricht der Import ab, gelten die automatischen Einträge wieder wie vorher.
+                            autoentries = autoEntriesBackup;
                             ms.Position = 0;
                             projectobjects = (ArrayList)formatter.Deserialize(ms);
                             distributeObjectsOnOpen();
@@ -1191,8 +1193,7 @@ namespace TalreLor
                     , MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
                 if (result == DialogResult.Yes)
                 {
-                    Save();
-                    return true;
+                    return Save();
                 }
                 else if (result == DialogResult.No)
                 {
@@ -1464,6 +1465,42 @@ namespace TalreLor
             return rufnamen;
         }
 
+        /// <summary>
+        /// Lässt beim Lesen einer Projektdatei nur die Typen zu, die ein Projekt enthält: die eigenen
+        /// Klassen, Zahlen, Texte, Zeitpunkte, Sammlungen und Zeichnungstypen (Bild, Farbe, Schrift, ...),
+        /// auch als Typargument. Jeder andere Typ bricht das Lesen ab.
+        /// </summary>
+        private class ProjectBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || !allowed(type))
+                {
+                    throw new SerializationException("Der Typ " + typeName + " gehört nicht zu einem Projekt");
+                }
+                return type;
+            }
 
+            private static bool allowed(Type type)
+            {
+                if (type.IsArray)
+                {
+                    return allowed(type.GetElementType());
+                }
+                foreach (Type argument in type.GetGenericArguments())
+                {
+                    if (!allowed(argument))
+                    {
+                        return false;
+                    }
+                }
+                return type.Assembly == typeof(MiroZaProjectHandling).Assembly || type.IsPrimitive || type == typeof(string)
+                    || type == typeof(DateTime) || typeof(StringComparer).IsAssignableFrom(type)
+                    || type.Namespace == "System.Collections" || type.Namespace == "System.Collections.Generic"
+                    || type.Namespace == "System.Globalization" || type.Namespace == "System.Drawing"
+                    || type.Namespace == "System.Drawing.Drawing2D";
+            }
+        }
     }
 }

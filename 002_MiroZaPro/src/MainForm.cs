@@ -500,11 +500,15 @@ namespace MiroZaPro
 
         private void projektImportierenToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            // Importing needs the current project to have a file, so it is saved first.
+            // Importing needs the current project to have a file, so it is saved first. If that
+            // save is cancelled or fails, nothing is imported.
             if (mainProject.ProjectName == null)
             {
                 MessageBox.Show("Projekt speichern erforderlich!", "sceptros", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                mainProject.Save();
+                if (!mainProject.Save())
+                {
+                    return;
+                }
             }
 
             if (mainProject.showMessageSpeichern())

@@ -217,8 +217,12 @@ namespace MiroZaPro
 		/// </summary>
 		private void OptionsOK_Click(object sender, EventArgs e)
 		{
-			Properties.Settings.Default.ALUnitU = (MiroZaEnumZeit)Enum.Parse(typeof(MiroZaEnumZeit),cBALU.SelectedItem.ToString());
-			Properties.Settings.Default.ASUnitU = (MiroZaEnumZeit)Enum.Parse(typeof(MiroZaEnumZeit), cBASU.SelectedItem.ToString());
+			// The unit boxes can be typed into: a text that names a unit is taken, any other text
+			// keeps the stored unit.
+			if (Enum.IsDefined(typeof(MiroZaEnumZeit), cBALU.Text))
+				Properties.Settings.Default.ALUnitU = (MiroZaEnumZeit)Enum.Parse(typeof(MiroZaEnumZeit), cBALU.Text);
+			if (Enum.IsDefined(typeof(MiroZaEnumZeit), cBASU.Text))
+				Properties.Settings.Default.ASUnitU = (MiroZaEnumZeit)Enum.Parse(typeof(MiroZaEnumZeit), cBASU.Text);
 
 			int time;
 			// Empty text or a number beyond Int32 range, such as 99999999999, fails the parse, and
