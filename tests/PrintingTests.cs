@@ -9,7 +9,8 @@ using Xunit;
 namespace MiroZaTests
 {
     /// <summary>
-    /// Drucken hoher Inhalte (Issue 19) über MiroZaPrinting.PrintPreview wie im MainForm.
+    /// Drucken über MiroZaPrinting.PrintPreview wie im MainForm: alle Teile, auch hohe Inhalte,
+    /// enden nach wenigen Seiten.
     /// </summary>
     public class PrintingTests
     {
@@ -44,7 +45,7 @@ namespace MiroZaTests
         /// Wählt in den Druckoptionen nur die Teile aus chosen (mit Kopf- und Fusszeile), holt
         /// das Dokument aus der Vorschau und druckt es; gibt die Seitenzahl zurück.
         /// </summary>
-        private static int PreviewPages(MiroZaProjectHandling p, Func<MiroZaPrintOptDialog, CheckBox> chosen)
+        private static int PreviewPages(MiroZaProjectHandling p, Func<MiroZaPrintOptDialog, CheckBox[]> chosen)
         {
             PrintDocument doc = null;
             Dialogs.OnDialog("MiroZaPrintOptDialog", f =>
@@ -52,7 +53,7 @@ namespace MiroZaTests
                 MiroZaPrintOptDialog opt = (MiroZaPrintOptDialog)f;
                 foreach (CheckBox c in new[] { opt.CBEinsatzdaten, opt.cBLagekarte, opt.cBPersonal, opt.cBEtb, opt.cBAuftraege })
                 {
-                    c.Checked = c == chosen(opt);
+                    c.Checked = chosen(opt).Contains(c);
                 }
                 opt.cBKopf.Checked = opt.cBFuss.Checked = true;
                 opt.DialogResult = DialogResult.OK;
@@ -72,6 +73,15 @@ namespace MiroZaTests
         }
 
         [Fact]
+        public void PrintPreview_RendersEverySectionAndEnds()
+        {
+            MiroZaProjectHandling p = NewProject();
+            ProjectTests.Fill(p);
+
+            Assert.InRange(PreviewPages(p, o => new[] { o.CBEinsatzdaten, o.cBLagekarte, o.cBPersonal, o.cBEtb, o.cBAuftraege }), 5, 19);
+        }
+
+        [Fact]
         public void PrintPreview_TallDiaryEntriesEnd()
         {
             MiroZaProjectHandling p = NewProject();
@@ -82,7 +92,7 @@ namespace MiroZaTests
             anhang.Anhang = Lines(150);
             p.AddEtbEntry(anhang);
 
-            Assert.InRange(PreviewPages(p, o => o.cBEtb), 2, 4);
+            Assert.InRange(PreviewPages(p, o => new[] { o.cBEtb }), 2, 4);
         }
 
         [Fact]
@@ -93,7 +103,7 @@ namespace MiroZaTests
             auftrag.Inhalt = Lines(150);
             p.AddAuftrag(auftrag);
 
-            Assert.InRange(PreviewPages(p, o => o.cBAuftraege), 1, 3);
+            Assert.InRange(PreviewPages(p, o => new[] { o.cBAuftraege }), 1, 3);
         }
 
         [Fact]
@@ -104,7 +114,7 @@ namespace MiroZaTests
             p.Einsatzdaten.Fuehrer = "Meier";
             p.Einsatzdaten.Fuehrer = "Schulz";
 
-            Assert.Equal(1, PreviewPages(p, o => o.CBEinsatzdaten));
+            Assert.Equal(1, PreviewPages(p, o => new[] { o.CBEinsatzdaten }));
         }
     }
 }

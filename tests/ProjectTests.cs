@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -14,8 +13,8 @@ using Xunit;
 namespace MiroZaTests
 {
     /// <summary>
-    /// Projektdateien, Import, Autospeichern/Autoladen und Drucken (Issue 8), über
-    /// MiroZaProjectHandling und MiroZaPrinting so verbunden wie im MainForm.
+    /// Projektdateien, Import und Autospeichern/Autoladen (Issue 8), über
+    /// MiroZaProjectHandling so verbunden wie im MainForm.
     /// </summary>
     public class ProjectTests : IDisposable
     {
@@ -53,7 +52,7 @@ namespace MiroZaTests
         /// <summary>
         /// Einheit, Form auf der Lagekarte, ETB-Eintrag, Notiz, Auftrag und Einsatzdaten.
         /// </summary>
-        private static void Fill(MiroZaProjectHandling p)
+        internal static void Fill(MiroZaProjectHandling p)
         {
             p.TacticalElements.Add("1 - Personal\\FüTrp", new MiroZaTaktischesElement(new MiroZaZeichen("FüTrp", new Bitmap(8, 8)), 1, new Point(5, 5), 1f));
             p.AddGraphicalElement(new MiroZaRect(new Rectangle(10, 10, 50, 30), Color.Red, 2f, 1));
@@ -315,36 +314,6 @@ namespace MiroZaTests
             p.ImportProject();
             p.AddAuftrag(new MiroZaAuftrag());
             Assert.StartsWith("Auftrag 2 erstellt", p.EinsatzTageBuch.Values.Last().Inhalt);
-        }
-
-        [Fact]
-        public void PrintPreview_RendersEverySectionAndEnds()
-        {
-            MiroZaProjectHandling p = NewProject();
-            Fill(p);
-            PrintDocument doc = null;
-            Dialogs.OnDialog("MiroZaPrintOptDialog", f =>
-            {
-                MiroZaPrintOptDialog opt = (MiroZaPrintOptDialog)f;
-                foreach (CheckBox c in new[] { opt.CBEinsatzdaten, opt.cBLagekarte, opt.cBPersonal, opt.cBEtb, opt.cBAuftraege, opt.cBKopf, opt.cBFuss })
-                {
-                    c.Checked = true;
-                }
-                opt.DialogResult = DialogResult.OK;
-            });
-            Dialogs.OnDialog("PrintPreviewDialog", f =>
-            {
-                doc = ((PrintPreviewDialog)f).Document;
-                f.Close();
-            });
-
-            int agt;
-            MiroZaPrinting.PrintPreview(p.ProjectName, p.ProjectObjects, p.getStaerke(out agt), agt);
-
-            PreviewPrintController pages = new PreviewPrintController();
-            doc.PrintController = pages;
-            doc.Print();
-            Assert.True(pages.GetPreviewPageInfo().Length >= 5);
         }
     }
 }
