@@ -178,7 +178,7 @@ namespace TalreLor {
 
             foreach (KeyValuePair<string, MiroZaTaktischesElement> elem in tactelem) {
                 // Only elements whose key starts with "1 - Personal" are offered as recipients.
-                if (elem.Key.StartsWith("1 - Personal")) {
+                if (elem.Key.StartsWith(MiroZaConstants.mainNode1)) {
                     ListViewItem lVItem = new ListViewItem(elem.Value.Rufname);
                     lVItem.Name = elem.Value.Rufname;
                     itemsAll.Add(lVItem);

@@ -216,8 +216,7 @@ namespace TalreLor
 
             foreach (KeyValuePair<string, MiroZaTaktischesElement> element in tacticalelements)
             {
-                MiroZaTaktischesElement e = element.Value;
-                export.Add(e);
+                export.Add(element.Value);
             }
 
             return export;
@@ -242,7 +241,7 @@ namespace TalreLor
                 {
                     ArrayList oldkeys = new ArrayList();
                     int index = 0;
-                    string removeString = "";
+                    string newKey = "";
                     string oldKey = "";
                     string rufname = "";
                     foreach (KeyValuePair<string, MiroZaTaktischesElement> k in tacticalelements)
@@ -252,11 +251,11 @@ namespace TalreLor
                         rufname = rufname.Substring(index + 1);
                         if (rufname != k.Value.Rufname)
                         {
-                            oldKey = removeString = k.Key;
-                            index = removeString.LastIndexOf("\\");
-                            removeString = removeString.Remove(index+1);
-                            removeString += k.Value.Rufname;
-                            oldkeys.Add(new string[2] { oldKey, removeString });
+                            oldKey = newKey = k.Key;
+                            index = newKey.LastIndexOf("\\");
+                            newKey = newKey.Remove(index+1);
+                            newKey += k.Value.Rufname;
+                            oldkeys.Add(new string[2] { oldKey, newKey });
                         }
                         else if (oldValue != "" && newValue != "" && oldKey != "")
                         {
@@ -266,8 +265,8 @@ namespace TalreLor
                                 rufname = oldKey;
                                 oldKey = k.Key;
                                 // Nur der Teil des übergeordneten Schlüssels wird ersetzt, nicht jedes Vorkommen des alten Namens.
-                                removeString = rufname.Remove(rufname.LastIndexOf("\\") + 1) + newValue + k.Key.Substring(rufname.Length);
-                                oldkeys.Add(new string[2] { oldKey, removeString });
+                                newKey = rufname.Remove(rufname.LastIndexOf("\\") + 1) + newValue + k.Key.Substring(rufname.Length);
+                                oldkeys.Add(new string[2] { oldKey, newKey });
                                 oldKey = rufname;
                             }
                         }
@@ -282,12 +281,12 @@ namespace TalreLor
                     }
                     if (autoentries && oldValue != "" && newValue != "")
                     {
-                        MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit geändert: " + oldValue);
+                        MiroZaEtbEintrag entry = new MiroZaEtbEintrag(MiroZaConstants.EtbObjChg + ": " + oldValue);
                         entry.Bemerkungen = "Rufname: " + oldValue + " --> " + newValue;
                         AddEtbEntry(entry);
                     }
                 }
-                else if (Enum.IsDefined(typeof(MiroZaEnumStatus), (string)oldValue))
+                else if (Enum.IsDefined(typeof(MiroZaEnumStatus), oldValue))
                 {
                     string parentKey = "";
                     DateTime timeStamp = DateTime.Now;
@@ -295,7 +294,7 @@ namespace TalreLor
                     {
                         if (item.Value.Equals(element))
                         {
-                            parentKey = item.Key.ToString();
+                            parentKey = item.Key;
                             timeStamp = item.Value.Zeitpunkt;
                         }
                         else if (parentKey != "" && item.Key.StartsWith(parentKey) && item.Key.Replace(parentKey, "").StartsWith("\\"))
@@ -312,7 +311,7 @@ namespace TalreLor
 
                     if (autoentries && oldValue != "" && newValue != "")
                     {
-                        MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Status gewechselt: " + element.Rufname);
+                        MiroZaEtbEintrag entry = new MiroZaEtbEintrag(MiroZaConstants.EtbObjStateChg + ": " + element.Rufname);
                         entry.Bemerkungen = "Status: " + oldValue + " --> " + newValue;
                         entry.Zeitpunkt = element.Zeitpunkt;
                         AddEtbEntry(entry);
@@ -322,14 +321,14 @@ namespace TalreLor
                 {
                     if (autoentries && oldValue != "" && newValue != "")
                     {
-                        MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Stärke gewechselt: " + element.Rufname);
+                        MiroZaEtbEintrag entry = new MiroZaEtbEintrag(MiroZaConstants.EtbObjStaerkeChg + ": " + element.Rufname);
                         entry.Bemerkungen = "Stärke: " + oldValue + " --> " + newValue;
                         AddEtbEntry(entry);
                     }
                 }
                 else if (autoentries)
                 {
-                    MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit geändert: " + element.Rufname);
+                    MiroZaEtbEintrag entry = new MiroZaEtbEintrag(MiroZaConstants.EtbObjChg + ": " + element.Rufname);
                     if (element.Organisation == newValue)
                     {
                         entry.Bemerkungen = "Organisation: ";
@@ -367,7 +366,7 @@ namespace TalreLor
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 string[] rufnamen = element.Rufname.Split(';');
-                int key2 = 0;
+                int rufnameIndex = 0;
 
                 foreach (string rufname in rufnamen)
                 {
@@ -376,11 +375,11 @@ namespace TalreLor
                         MiroZaTaktischesElement elementToAdd = element.Clone();
                         elementToAdd.Rufname = rufname;
                         Point p = new Point();
-                        p.X = 5 * key2;
-                        p.Y = 5 * key2;
+                        p.X = 5 * rufnameIndex;
+                        p.Y = 5 * rufnameIndex;
                         elementToAdd.setPoint(p);
                         int number = 0;
-                        int projektKey2 = 0;
+                        int suffixNumber = 0;
 
                         string key = null;
                         if (ddData.RufnameParent.EndsWith(":node"))
@@ -389,7 +388,7 @@ namespace TalreLor
                             key = ddData.RufnameParent.Remove(index);
                             if (key == "")
                             {
-                                key = "1 - Personal" + "\\";
+                                key = MiroZaConstants.mainNode1 + "\\";
                             }
                             else
                             {
@@ -404,17 +403,17 @@ namespace TalreLor
                             {
                                 if (item.Value.Rufname == ddData.RufnameParent)
                                 {
-                                    key = item.Key.ToString() + "\\" + elementToAdd.Rufname;
+                                    key = item.Key + "\\" + elementToAdd.Rufname;
                                 }
                             }
                             if (key == null)
                             {
-                                key = "2 - Lagekarte" + "\\" + elementToAdd.Rufname;
+                                key = MiroZaConstants.mainNode2 + "\\" + elementToAdd.Rufname;
                             }
                         }
                         if (dialog.cBPersuMap.Checked)
                         {
-                            key = key.Replace("2 - Lagekarte", "1 - Personal");
+                            key = key.Replace(MiroZaConstants.mainNode2, MiroZaConstants.mainNode1);
                             elementToAdd.setMapId(1);
                         }
                         // Nur Einheiten mit genau diesem Rufname, auch schon mit Nummer ("Rufname_2"), zählen;
@@ -426,9 +425,9 @@ namespace TalreLor
                             {
                                 number = Math.Max(number, 1);
                             }
-                            else if (rufname2.StartsWith(elementToAdd.Rufname + "_") && int.TryParse(rufname2.Substring(elementToAdd.Rufname.Length + 1), out projektKey2))
+                            else if (rufname2.StartsWith(elementToAdd.Rufname + "_") && int.TryParse(rufname2.Substring(elementToAdd.Rufname.Length + 1), out suffixNumber))
                             {
-                                number = Math.Max(number, projektKey2 + 1);
+                                number = Math.Max(number, suffixNumber + 1);
                             }
                         }
                         if (number > 0)
@@ -449,14 +448,14 @@ namespace TalreLor
                             break;
                         }
                         
-                        if (autoentries && key.StartsWith("1 - Personal"))
+                        if (autoentries && key.StartsWith(MiroZaConstants.mainNode1))
                         {
-                            MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit hinzugefügt: " + elementToAdd.Rufname);
+                            MiroZaEtbEintrag entry = new MiroZaEtbEintrag(MiroZaConstants.EtbObjAdd + ": " + elementToAdd.Rufname);
                             entry.Bemerkungen = key;
                             AddEtbEntry(entry);
                         }
                     }
-                    key2++;
+                    rufnameIndex++;
                 }
                 projectchanged = true;
                 MainProjectChanged(this, "");
@@ -528,13 +527,13 @@ namespace TalreLor
 
         public void ClearEtb()
         {
-            if (MessageBox.Show("Das Tagebuch wird gelöscht, damit ist keine Nachverfolgung des Einsatzes möglich!", "sceptros",
+            if (MessageBox.Show("Das Tagebuch wird gelöscht, damit ist keine Nachverfolgung des Einsatzes möglich!", MiroZaConstants.ApplicationName,
                 MessageBoxButtons.OKCancel,MessageBoxIcon.Exclamation) == DialogResult.OK)
             {
                 einsatztagebuch.Clear();
-                MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einsatztagebuch gelöscht!");
+                MiroZaEtbEintrag entry = new MiroZaEtbEintrag(MiroZaConstants.EtbDeleted);
                 
-                entry.Bemerkungen = "Das Einsatztagebuch wurde gelöscht! Dieser Eintrag wurde erstellt, um die Veränderung erkennbar zu machen";
+                entry.Bemerkungen = MiroZaConstants.EtbDelRemark;
                 AddEtbEntry(entry);
                 projectchanged = true;
                 MainProjectChanged(this, "");
@@ -546,7 +545,7 @@ namespace TalreLor
 
         public void ClearNotizbuch()
         {
-            if (MessageBox.Show("Das Notizbuch wird gelöscht!", "sceptros",
+            if (MessageBox.Show("Das Notizbuch wird gelöscht!", MiroZaConstants.ApplicationName,
                 MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
             {
                 projectnotice.Clear();
@@ -582,9 +581,9 @@ namespace TalreLor
                         }
                     }
 
-                    if (key.StartsWith("2 - Lagekarte"))
+                    if (key.StartsWith(MiroZaConstants.mainNode2))
                     {
-                        if (MessageBox.Show("Soll das Element gelöscht werden?\r\n" + key.ToString(), "sceptros",
+                        if (MessageBox.Show("Soll das Element gelöscht werden?\r\n" + key, MiroZaConstants.ApplicationName,
                             MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
                         {
                             tacticalelements.Remove(key);
@@ -592,7 +591,7 @@ namespace TalreLor
                     }
                     else
                     {
-                        DialogResult result = MessageBox.Show("Soll das Element auch aus dem Personal gelöscht werden?\r\n" + key.ToString(),
+                        DialogResult result = MessageBox.Show("Soll das Element auch aus dem Personal gelöscht werden?\r\n" + key,
                                                             "Element löschen", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                         if (result == DialogResult.Yes)
                         {
@@ -624,7 +623,7 @@ namespace TalreLor
 
                             if (autoentries)
                             {
-                                MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit gelöscht: " + e.Rufname);
+                                MiroZaEtbEintrag entry = new MiroZaEtbEintrag(MiroZaConstants.EtbObjDel + ": " + e.Rufname);
                                 entry.Bemerkungen = key + "\r\nGelöschte Untereinheiten:" + deletedKeys;
                                 AddEtbEntry(entry);
                             }
@@ -635,7 +634,7 @@ namespace TalreLor
 
                             if (autoentries)
                             {
-                                MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit von Lagekarte gelöscht: " + e.Rufname);
+                                MiroZaEtbEintrag entry = new MiroZaEtbEintrag(MiroZaConstants.EtbObjDelMap + ": " + e.Rufname);
                                 entry.Bemerkungen = key;
                                 AddEtbEntry(entry);
                             }
@@ -663,7 +662,7 @@ namespace TalreLor
                         deletedKeys = deletedKeys + item.Key + ",";
                     }
                 }
-                if (MessageBox.Show("Soll das Element und seine Unterelementegelöscht werden?", "sceptros",
+                if (MessageBox.Show("Soll das Element und seine Unterelementegelöscht werden?", MiroZaConstants.ApplicationName,
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
                 {
                     foreach (string s in keysToDelete)
@@ -683,7 +682,7 @@ namespace TalreLor
                     {
                         if (autoentries && deletedKeys != null)
                         {
-                            MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit gelöscht: " + rufnameParent);
+                            MiroZaEtbEintrag entry = new MiroZaEtbEintrag(MiroZaConstants.EtbObjDel + ": " + rufnameParent);
                             entry.Bemerkungen = rufnameParent + "\r\nGelöschte Untereinheiten:" + deletedKeys;
                             AddEtbEntry(entry);
                         }
@@ -695,7 +694,7 @@ namespace TalreLor
             }
             else if (sender.GetType() == typeof(MiroZaNotizbuch))
             {
-                if (MessageBox.Show("Soll die Notiz gelöscht werden?\r\n", "sceptros",
+                if (MessageBox.Show("Soll die Notiz gelöscht werden?\r\n", MiroZaConstants.ApplicationName,
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
                 {
                     MiroZaNotiz deletedNotice = (MiroZaNotiz)deletedObject;
@@ -756,7 +755,7 @@ namespace TalreLor
                             rufnameParent = rufnameParent + key2;
                             if (item.Key.StartsWith(dragNode))
                             {
-                                if (targetNode != "2 - Lagekarte")
+                                if (targetNode != MiroZaConstants.mainNode2)
                                 {
                                     if (item.Key == dragNode)
                                     {
@@ -782,7 +781,7 @@ namespace TalreLor
                 {
                     MiroZaTaktischesElement elementToMove;
                     tacticalelements.TryGetValue(s[0], out elementToMove);
-                    if (targetNode == "2 - Lagekarte")
+                    if (targetNode == MiroZaConstants.mainNode2)
                     {
                         elementToMove.setMapId(1);
                     }
@@ -803,7 +802,7 @@ namespace TalreLor
                 {
                     index = dragNode.LastIndexOf("\\");
                     rufnameParent = dragNode.Substring(index+1);
-                    MiroZaEtbEintrag entry = new MiroZaEtbEintrag("Einheit verschoben: " + rufnameParent);
+                    MiroZaEtbEintrag entry = new MiroZaEtbEintrag(MiroZaConstants.EtbObjMov + ": " + rufnameParent);
                     entry.Bemerkungen = dragNode + " --> " + targetNode;
                     AddEtbEntry(entry);
                 }
@@ -867,7 +866,7 @@ namespace TalreLor
 
         public void AuftragDelete(int number)
         {
-            if (MessageBox.Show("Soll Auftrag " + number.ToString() + " gelöscht werden?\r\n", "sceptros",
+            if (MessageBox.Show("Soll Auftrag " + number.ToString() + " gelöscht werden?\r\n", MiroZaConstants.ApplicationName,
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
             {
                 auftraege.Remove(number);
@@ -924,7 +923,7 @@ namespace TalreLor
                 OpenFileDialog openFileDialog1 = new OpenFileDialog();
 
                 openFileDialog1.InitialDirectory = savedirectory;
-                openFileDialog1.Filter = "sceptros Projekt (*.fsp)|*.fsp";
+                openFileDialog1.Filter = MiroZaConstants.ProjectFileFilter;
                 openFileDialog1.FilterIndex = 1;
                 openFileDialog1.Multiselect = false;
 
@@ -968,7 +967,7 @@ namespace TalreLor
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("Fehler beim öffnen der Datei: " + ex.Message, "sceptros",
+                    MessageBox.Show("Fehler beim öffnen der Datei: " + ex.Message, MiroZaConstants.ApplicationName,
                                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
@@ -986,7 +985,7 @@ namespace TalreLor
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("Die Datei ist kein gültiges Projekt (" + ex.Message + ")", "sceptros", 
+                    MessageBox.Show("Die Datei ist kein gültiges Projekt (" + ex.Message + ")", MiroZaConstants.ApplicationName, 
                                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
@@ -1026,7 +1025,7 @@ namespace TalreLor
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("Fehler beim speichern der Datei. Datei schreibgeschützt? " + ex.Message, "sceptros",
+                    MessageBox.Show("Fehler beim speichern der Datei. Datei schreibgeschützt? " + ex.Message, MiroZaConstants.ApplicationName,
                                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     MainProjectSaving(this, false);
                     return false;
@@ -1039,7 +1038,7 @@ namespace TalreLor
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("Fehler beim speichern der Datei. Datei schreibgeschützt? " + ex.Message, "sceptros",
+                    MessageBox.Show("Fehler beim speichern der Datei. Datei schreibgeschützt? " + ex.Message, MiroZaConstants.ApplicationName,
                                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     MainProjectSaving(this, false);
                     return false;
@@ -1053,7 +1052,7 @@ namespace TalreLor
                 }
                 catch
                 {
-                    MessageBox.Show("Fehler beim speichern des Backups.\r\nProjekt unter anderem Namen speichern!", "sceptros",
+                    MessageBox.Show("Fehler beim speichern des Backups.\r\nProjekt unter anderem Namen speichern!", MiroZaConstants.ApplicationName,
                                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     MainProjectSaving(this, false);
                     return false;
@@ -1071,7 +1070,7 @@ namespace TalreLor
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
 
             saveFileDialog1.InitialDirectory = savedirectory;
-            saveFileDialog1.Filter = "sceptros Projekt (*.fsp)|*.fsp";
+            saveFileDialog1.Filter = MiroZaConstants.ProjectFileFilter;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 projectname = saveFileDialog1.FileName;
@@ -1119,7 +1118,7 @@ namespace TalreLor
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
 
             openFileDialog1.InitialDirectory = savedirectory;
-            openFileDialog1.Filter = "sceptros Projekt (*.fsp)|*.fsp" ;
+            openFileDialog1.Filter = MiroZaConstants.ProjectFileFilter ;
             openFileDialog1.FilterIndex = 1;
             openFileDialog1.Multiselect = false;
 
@@ -1138,7 +1137,7 @@ namespace TalreLor
                     }
                     catch (Exception ex)
                     {      
-                        MessageBox.Show("Fehler beim öffnen der Datei: " + ex.Message, "sceptros", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show("Fehler beim öffnen der Datei: " + ex.Message, MiroZaConstants.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
                     }
 
@@ -1165,7 +1164,7 @@ namespace TalreLor
                             ms.Position = 0;
                             projectobjects = (ArrayList)formatter.Deserialize(ms);
                             distributeObjectsOnOpen();
-                            MessageBox.Show("Die Datei ist kein gültiges Projekt (" + ex.Message + ")", "sceptros",
+                            MessageBox.Show("Die Datei ist kein gültiges Projekt (" + ex.Message + ")", MiroZaConstants.ApplicationName,
                                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             importData.Close();
                             ms.Close();
@@ -1180,7 +1179,7 @@ namespace TalreLor
                 else
                 {
                     MessageBox.Show("Die Datei kann nicht importiert werden (Datei unbekannt oder gleiche Datei)",
-                                    "sceptros", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                    MiroZaConstants.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
         }
@@ -1189,7 +1188,7 @@ namespace TalreLor
         {
             if (projectchanged)
             {
-                DialogResult result = MessageBox.Show("Projekt nicht gespeichert! Jetzt speichern?", "sceptros"
+                DialogResult result = MessageBox.Show("Projekt nicht gespeichert! Jetzt speichern?", MiroZaConstants.ApplicationName
                     , MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
                 if (result == DialogResult.Yes)
                 {
@@ -1216,7 +1215,7 @@ namespace TalreLor
            
             foreach (string s in tacticalelements.Keys)
             {
-                if (s.StartsWith("1 - Personal"))
+                if (s.StartsWith(MiroZaConstants.mainNode1))
                 {
                     keys.Add(s);
                 }
@@ -1276,7 +1275,7 @@ namespace TalreLor
             DateTime zeitpunkt = new DateTime();
             foreach (KeyValuePair<string, MiroZaTaktischesElement> actElement in tacticalelements)
             {
-                if (actElement.Key.StartsWith("1 - Personal") && actElement.Value.Zeitpunkt > zeitpunkt)
+                if (actElement.Key.StartsWith(MiroZaConstants.mainNode1) && actElement.Value.Zeitpunkt > zeitpunkt)
                 {
                     zeitpunkt = actElement.Value.Zeitpunkt;
                 }
@@ -1375,7 +1374,7 @@ namespace TalreLor
                         {
                             if (!opt.cBKarte.Checked)
                             {
-                                if (item.Key.StartsWith("2 - Lagekarte"))
+                                if (item.Key.StartsWith(MiroZaConstants.mainNode2))
                                 {
                                     continue;
                                 }

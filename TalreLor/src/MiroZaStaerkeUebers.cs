@@ -20,7 +20,7 @@ namespace TalreLor
 		public MiroZaStaerkeUebers()
 		{
 			InitializeComponent();
-			lTitel.Text = "Stärkeübersicht";
+			lTitel.Text = MiroZaConstants.StaerkUerbsTitel;
 			UpdateView();
 		}
 
@@ -53,7 +53,7 @@ namespace TalreLor
                 std = element.Value.Staerke; //Stärke
                 
                 // Only entries under "1 - Personal" count toward the overview.
-                if (element.Key.StartsWith("1 - Personal")) 
+                if (element.Key.StartsWith(MiroZaConstants.mainNode1)) 
                 {						 
                     // Counts this element itself (nothing left after removing its key) plus every
                     // key below it after a backslash. A count of 1 means it has no sub-entries.

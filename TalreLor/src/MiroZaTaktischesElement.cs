@@ -302,7 +302,7 @@ namespace TalreLor
             timestamp = DateTime.Now;
             status = MiroZaEnumStatus.Alarmiert;
             position = thePosition;
-            verlauf = "Zeitlicher Verlauf: \r\n" + timestamp + "  -  " + status;
+            verlauf = MiroZaConstants.TaktElemVerlTitle + timestamp + "  -  " + status;
             staerke = new MiroZaStaerke();
             atemschutz = 0;
 			imgsize = ImgSize;
@@ -319,12 +319,11 @@ namespace TalreLor
                 if(showInfo == true)
                 {
                     //Informationen zeichnen
-                    Font one = new Font("MicrosoftSansSerif", 8.25f * imgsize, FontStyle.Bold);
+                    Font font = new Font("MicrosoftSansSerif", 8.25f * imgsize, FontStyle.Bold);
                     Point pt = new Point();
                     Rectangle rect = new Rectangle();
                     Brush BkGnd = new SolidBrush(Color.FromArgb(200, Color.White));
-                    Color InfoColor = Color.Black;
-                    Brush theBrush = new SolidBrush(InfoColor);
+                    Brush theBrush = new SolidBrush(Color.Black);
                     
                     String info, sOL, sOboL;
                     Size szText, szsOL, szsOboL, szSize;
@@ -365,9 +364,9 @@ namespace TalreLor
                         else
                             sOboL = rufname;
                             
-                        szText = Size.Round(g.MeasureString(info, one));
-                        szsOL = Size.Round(g.MeasureString(sOL, one));
-                        szsOboL = Size.Round(g.MeasureString(sOboL, one));
+                        szText = Size.Round(g.MeasureString(info, font));
+                        szsOL = Size.Round(g.MeasureString(sOL, font));
+                        szsOboL = Size.Round(g.MeasureString(sOboL, font));
                         
                         szSize = new Size();
 						// The box must span the status text on the left, the scaled symbol and the
@@ -388,27 +387,27 @@ namespace TalreLor
                             g.DrawRectangle(pen, rect);
                         
                         szSize = szText;
-                        pt.X = (int)(position.X - szSize.Width - 3);
+                        pt.X = position.X - szSize.Width - 3;
                         // Centres the text vertically on the scaled symbol, shifted 5 pixels down.
                         pt.Y = (int)(position.Y + 5 + theImage.Height * imgsize / 2 - szSize.Height/2);
-                        g.DrawString(info, one, theBrush, pt);
+                        g.DrawString(info, font, theBrush, pt);
                         
                         szSize = szsOL;
 						// Location and strength are centred horizontally under the symbol, 3
 						// pixels below it.
 						pt.X = (int)(position.X + theImage.Width * imgsize / 2 - szSize.Width/2);
 						pt.Y = (int)(position.Y + theImage.Height * imgsize + 3);
-                        g.DrawString(sOL, one, theBrush, pt);
+                        g.DrawString(sOL, font, theBrush, pt);
                         
                         szSize = szsOboL;
 						pt.X = (int)(position.X + theImage.Width * imgsize + 3);
 						pt.Y = (int)(position.Y + 5 + theImage.Height * imgsize / 2 - szSize.Height/2);
-                        g.DrawString(sOboL, one, theBrush, pt);
+                        g.DrawString(sOboL, font, theBrush, pt);
                     }
                     else
                     {
                         info = rufname + "\n" + staerke.ToString();
-                        szSize = Size.Round(g.MeasureString(info, one));                                                
+                        szSize = Size.Round(g.MeasureString(info, font));                                                
 						szSize.Height += (int)(theImage.Height * imgsize) + 10;
 						if(szSize.Width <= (int)(theImage.Width * imgsize))
                         {
@@ -433,9 +432,9 @@ namespace TalreLor
                         
                         pt.X = position.X;
 						pt.Y = position.Y + (int)(theImage.Height * imgsize) + 3;
-                        g.DrawString(info, one, theBrush, pt);
+                        g.DrawString(info, font, theBrush, pt);
                     }
-                    one.Dispose();
+                    font.Dispose();
                     BkGnd.Dispose();
                     theBrush.Dispose();
                 }
@@ -469,7 +468,7 @@ namespace TalreLor
             g.DrawImage(theImage, position.X + offsX, position.Y + offsY, theImage.Width * imgsize, theImage.Height * imgsize);
             if (printRufname == true)
             {
-                Font one = new Font("MicrosoftSansSerif", 8.25f, FontStyle.Bold);
+                Font font = new Font("MicrosoftSansSerif", 8.25f, FontStyle.Bold);
                 Point pt = new Point();
                 Rectangle rect = new Rectangle();
                 Brush BkGnd = new SolidBrush(Color.FromArgb(200, Color.White));
@@ -479,7 +478,7 @@ namespace TalreLor
                 Size szText;
                 
                 info = rufname;
-                szText = Size.Round(g.MeasureString(info, one));
+                szText = Size.Round(g.MeasureString(info, font));
                 szText.Height += 4;
                 szText.Width += 4;
                 pt = position;
@@ -492,7 +491,7 @@ namespace TalreLor
                 g.DrawRectangle(new Pen(theBrush), rect);
                 pt.X += 2;
                 pt.Y += 2;
-                g.DrawString(info, one, theBrush, pt);
+                g.DrawString(info, font, theBrush, pt);
             }
         }
 

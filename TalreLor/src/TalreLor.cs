@@ -101,7 +101,6 @@ namespace TalreLor
     public delegate void EinsDatenEditedEventHandler(object sender, bool uebergabe );
     public delegate void EtbAutoEntries(object sender, bool active);
 
-    // neu
     public delegate void AuftragAddedEventHandler(object sender, MiroZaAuftrag addedAuftrag);
     public delegate void AuftragChangedEventHandler(object sender, AuftragEventArgs e);
     public delegate void AuftragDeletedEventHandler(object sender, int number);
