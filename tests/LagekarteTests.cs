@@ -360,7 +360,7 @@ namespace MiroZaTests
         public void PrintCutoutFitsOnPdfPage()
         {
             IFSoftGraphics rect = DrawRect();
-            typeof(MiroZaLagekarte).GetField("tmpRect", BindingFlags.NonPublic | BindingFlags.Instance)
+            typeof(MiroZaLagekarte).GetField("printRect", BindingFlags.NonPublic | BindingFlags.Instance)
                 .SetValue(map, new Rectangle(40, 40, 120, 80));
             PrintDocument pd = new PrintDocument();
             pd.PrinterSettings.PrinterName = "PDF";

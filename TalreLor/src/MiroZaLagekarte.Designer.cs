@@ -102,7 +102,7 @@ namespace TalreLor
             // 
             this.toolStripButtonLine.CheckOnClick = true;
             this.toolStripButtonLine.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonLine.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_Linie));
+            this.toolStripButtonLine.Image = MiroZaResources.tSB_Map_Linie;
             this.toolStripButtonLine.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButtonLine.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonLine.Name = "toolStripButtonLine";
@@ -115,7 +115,7 @@ namespace TalreLor
             // 
             this.toolStripButtonRectangle.CheckOnClick = true;
             this.toolStripButtonRectangle.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonRectangle.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_Rechteck));
+            this.toolStripButtonRectangle.Image = MiroZaResources.tSB_Map_Rechteck;
             this.toolStripButtonRectangle.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButtonRectangle.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonRectangle.Name = "toolStripButtonRectangle";
@@ -140,7 +140,7 @@ namespace TalreLor
             // 
             this.toolStripButtonText.CheckOnClick = true;
             this.toolStripButtonText.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonText.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_Text));
+            this.toolStripButtonText.Image = MiroZaResources.tSB_Map_Text;
             this.toolStripButtonText.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButtonText.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonText.Name = "toolStripButtonText";
@@ -157,7 +157,7 @@ namespace TalreLor
             // toolStripButtonMap
             // 
             this.toolStripButtonMap.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonMap.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_Karte));
+            this.toolStripButtonMap.Image = MiroZaResources.tSB_Map_Karte;
             this.toolStripButtonMap.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButtonMap.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonMap.Name = "toolStripButtonMap";
@@ -169,7 +169,7 @@ namespace TalreLor
             // tSBAddImage
             // 
             this.tSBAddImage.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tSBAddImage.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_Bild));
+            this.tSBAddImage.Image = MiroZaResources.tSB_Map_Bild;
             this.tSBAddImage.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.tSBAddImage.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tSBAddImage.Name = "tSBAddImage";
@@ -181,7 +181,7 @@ namespace TalreLor
             // tSBImportTaktElem
             // 
             this.tSBImportTaktElem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tSBImportTaktElem.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_TaktElemLaden));
+            this.tSBImportTaktElem.Image = MiroZaResources.tSB_Map_TaktElemLaden;
             this.tSBImportTaktElem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.tSBImportTaktElem.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tSBImportTaktElem.Name = "tSBImportTaktElem";
@@ -194,7 +194,7 @@ namespace TalreLor
             // toolStripButtonKonto
             // 
             this.toolStripButtonKonto.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonKonto.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_Schadenkonto));
+            this.toolStripButtonKonto.Image = MiroZaResources.tSB_Map_Schadenkonto;
             this.toolStripButtonKonto.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButtonKonto.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonKonto.Name = "toolStripButtonKonto";
@@ -206,7 +206,7 @@ namespace TalreLor
             // toolStripButtonEmptysheet
             // 
             this.toolStripButtonEmptysheet.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonEmptysheet.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_Notiz));
+            this.toolStripButtonEmptysheet.Image = MiroZaResources.tSB_Map_Notiz;
             this.toolStripButtonEmptysheet.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButtonEmptysheet.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonEmptysheet.Name = "toolStripButtonEmptysheet";
@@ -223,7 +223,7 @@ namespace TalreLor
             // toolStripButtonRotate
             // 
             this.toolStripButtonRotate.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonRotate.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_Drehen));
+            this.toolStripButtonRotate.Image = MiroZaResources.tSB_Map_Drehen;
             this.toolStripButtonRotate.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButtonRotate.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonRotate.Name = "toolStripButtonRotate";
@@ -235,7 +235,7 @@ namespace TalreLor
             // tSBOrdFront
             // 
             this.tSBOrdFront.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tSBOrdFront.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_NachVorn));
+            this.tSBOrdFront.Image = MiroZaResources.tSB_Map_NachVorn;
             this.tSBOrdFront.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.tSBOrdFront.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tSBOrdFront.Name = "tSBOrdFront";
@@ -247,7 +247,7 @@ namespace TalreLor
             // tSBOrdBack
             // 
             this.tSBOrdBack.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tSBOrdBack.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_NachHinten));
+            this.tSBOrdBack.Image = MiroZaResources.tSB_Map_NachHinten;
             this.tSBOrdBack.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.tSBOrdBack.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tSBOrdBack.Name = "tSBOrdBack";
@@ -260,7 +260,7 @@ namespace TalreLor
             // 
             this.tSBPrintSel.CheckOnClick = true;
             this.tSBPrintSel.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tSBPrintSel.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_Druckrahmen));
+            this.tSBPrintSel.Image = MiroZaResources.tSB_Map_Druckrahmen;
             this.tSBPrintSel.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.tSBPrintSel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tSBPrintSel.Name = "tSBPrintSel";
@@ -276,7 +276,7 @@ namespace TalreLor
             // toolStripButtonFont
             // 
             this.toolStripButtonFont.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonFont.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Schriftart));
+            this.toolStripButtonFont.Image = MiroZaResources.tSB_Schriftart;
             this.toolStripButtonFont.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButtonFont.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonFont.Name = "toolStripButtonFont";
@@ -288,7 +288,7 @@ namespace TalreLor
             // toolStripButtonColor
             // 
             this.toolStripButtonColor.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonColor.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_Farbe));
+            this.toolStripButtonColor.Image = MiroZaResources.tSB_Map_Farbe;
             this.toolStripButtonColor.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButtonColor.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonColor.Name = "toolStripButtonColor";
@@ -375,7 +375,7 @@ namespace TalreLor
             // 
             this.toolStripButtonRandinfo.CheckOnClick = true;
             this.toolStripButtonRandinfo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonRandinfo.Image = ((System.Drawing.Image)(MiroZaResources.tSB_Map_Zusatzinfos));
+            this.toolStripButtonRandinfo.Image = MiroZaResources.tSB_Map_Zusatzinfos;
             this.toolStripButtonRandinfo.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButtonRandinfo.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonRandinfo.Name = "toolStripButtonRandinfo";

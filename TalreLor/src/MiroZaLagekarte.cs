@@ -39,7 +39,7 @@ namespace TalreLor
         private Point LagekarteAutoScroll;  // Scrolling
         private int editShape;              // Shape an der MausPos --> EditModus=true
         private Cursor lastCursor;          // cursor am letzten Mausklick
-        private Rectangle tmpRect;          // Rechteck für zu druckenden Bereich
+        private Rectangle printRect;        // Rechteck für zu druckenden Bereich
         private string userText;            // Text, der in der Karte erscheinen soll.
         #endregion // Variables
 
@@ -508,7 +508,6 @@ namespace TalreLor
         {
             actPoint.X = (int)(e.Location.X / zoom);
             actPoint.Y = (int)(e.Location.Y / zoom);
-            IEnumerator msClass = project.GetEnumerator();
             // Hover hit-testing runs only while no mode is active and the left button is up. The
             // cursor is first reset to Default and then set by the shape under it.
             if (!bDrawEdit && !bShapeEdit && !bPrint)
@@ -527,7 +526,7 @@ namespace TalreLor
                             || mapObjects.Current.ToString() == "TalreLor.MiroZaTaktischesElement"
                             || mapObjects.Current.ToString() == "TalreLor.MiroZaBackImage" && Control.ModifierKeys == Keys.Control)
                         {
-                            string changePoint = ((TalreLor.IFSoftGraphics)(mapObjects.Current)).checkShape(actPoint, id);
+                            string changePoint = ((IFSoftGraphics)mapObjects.Current).checkShape(actPoint, id);
                             // The loop does not stop at a hit, so the last matching object in the
                             // list wins. After sortProject that is the one with the highest order
                             // number, drawn on top.
@@ -801,7 +800,7 @@ namespace TalreLor
                                 // ignored.
                                 if (isSelRect.Width >= 10 && isSelRect.Height >= 10)
                                 {
-                                    tmpRect = isSelRect;
+                                    printRect = isSelRect;
                                     bDrawMouseRect = false;
                                     this.printArea();
                                 }
@@ -1041,10 +1040,9 @@ namespace TalreLor
         private Rectangle Rect(Point ptBeg, Point ptEnd)
         {
             // Example: (50,40) and (10,70) give X 10, Y 40, width 40, height 30.
-            Rectangle newRect = new Rectangle(
+            return new Rectangle(
             Math.Min(ptBeg.X, ptEnd.X), Math.Min(ptBeg.Y, ptEnd.Y),
             Math.Abs(ptEnd.X - ptBeg.X), Math.Abs(ptEnd.Y - ptBeg.Y));
-            return newRect;
         }
 
         /// <summary>
@@ -1237,7 +1235,7 @@ namespace TalreLor
             }
         }
         /// <summary>
-        /// EventSenderToken für Panel zum Hinzufügen einer Kartzenten.
+        /// EventHandler für Panel zum Hinzufügen einer Kartzenten.
         /// </summary>
         /// <param name="sender"></param>
         private void panelAddImg(Object sender)
@@ -1287,7 +1285,7 @@ namespace TalreLor
             theOpenDialog.ShowReadOnly = true;
             theOpenDialog.ReadOnlyChecked = true;
             theOpenDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
-            theOpenDialog.Filter = "Bilddateien (*.BMP;*.JPG;*.GIF;*.PNG)|*.BMP;*.JPG;*.GIF;*.PNG";
+            theOpenDialog.Filter = MiroZaConstants.ImageFileFilter;
             theOpenDialog.FilterIndex = 1;
             theOpenDialog.Multiselect = false;
             theOpenDialog.RestoreDirectory = true;
@@ -1312,7 +1310,7 @@ namespace TalreLor
             theOpenDialog.ShowReadOnly = true;
             theOpenDialog.ReadOnlyChecked = true;
             theOpenDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
-            theOpenDialog.Filter = "Bilddateien (*.BMP;*.JPG;*.GIF;*.PNG)|*.BMP;*.JPG;*.GIF;*.PNG";
+            theOpenDialog.Filter = MiroZaConstants.ImageFileFilter;
             theOpenDialog.FilterIndex = 1;
             theOpenDialog.Multiselect = false;
             theOpenDialog.RestoreDirectory = true;
@@ -1503,7 +1501,7 @@ namespace TalreLor
         private void printDocument1_QueryPageSettings(object sender, System.Drawing.Printing.QueryPageSettingsEventArgs e)
         {
             // Wider than tall prints in landscape; otherwise the printer's default is kept.
-            if (tmpRect.Width > tmpRect.Height)
+            if (printRect.Width > printRect.Height)
             {
                 e.PageSettings.Landscape = true;
             }
@@ -1518,8 +1516,8 @@ namespace TalreLor
         {
             Graphics g = e.Graphics;
             Point ptUpperLeft = new Point(5, 5);
-            // The whole map is drawn again at zoom 1 on white, and only tmpRect is cut out.
-            // tmpRect must therefore lie within the panel size divided by zoom.
+            // The whole map is drawn again at zoom 1 on white, and only printRect is cut out.
+            // printRect must therefore lie within the panel size divided by zoom.
             Bitmap bmp = new Bitmap((int)(panelMap.Width / zoom), (int)(panelMap.Height / zoom));
             Graphics g2 = Graphics.FromImage(bmp);
             using (Brush b = new System.Drawing.SolidBrush(Color.White))
@@ -1531,8 +1529,7 @@ namespace TalreLor
             }
             g2.Dispose();
          
-            System.Drawing.Imaging.PixelFormat pF = bmp.PixelFormat;
-            Bitmap cloneBmp = bmp.Clone(tmpRect, pF);
+            Bitmap cloneBmp = bmp.Clone(printRect, bmp.PixelFormat);
 
             Rectangle pArea = Rectangle.Round(e.PageSettings.PrintableArea);
             // Mono leaves PrintableArea empty; the paper's own size, also portrait, serves then.
@@ -1554,15 +1551,15 @@ namespace TalreLor
             // Example: a page height of 1000 and an image 1450 high give 1000/1500 = 0.667.
             float fMaxZoomVert = (float)pArea.Height / (float)(cloneBmp.Height + 50);
             float fMaxZoomHorizon = (float)pArea.Width / (float)(cloneBmp.Width + 50);
-            Point titleRect = new Point(0, 0);
-            titleRect.X = pArea.Left + 5;
-            titleRect.Y = pArea.Height - 10;
+            Point titlePoint = new Point(0, 0);
+            titlePoint.X = pArea.Left + 5;
+            titlePoint.Y = pArea.Height - 10;
             string mapTitle = System.Windows.Forms.Application.OpenForms[0].Text + ": Ausschnitt der Lagekarte";
             Font myFont = new System.Drawing.Font("Microsoft Sans Serif", 8);
             System.Drawing.Brush myBrush = new System.Drawing.SolidBrush(Color.Black);
             // The title is drawn before ScaleTransform, so it keeps its size when the image is
             // shrunk. It uses the text of the first open form.
-            g.DrawString(mapTitle, myFont, myBrush, titleRect);
+            g.DrawString(mapTitle, myFont, myBrush, titlePoint);
             myFont.Dispose();
             myBrush.Dispose();
             if (fMaxZoomVert < 1 || fMaxZoomHorizon < 1) //Überschreitung von vert. oder horiz. skalieren
@@ -1735,11 +1732,11 @@ namespace TalreLor
                         // Tree node drops match tactical elements by Rufname against the node
                         // text. An element already on a map (Lagekarte not 0) stays where it is,
                         // and a warning is shown.
-                        if ((aTaktElem).Rufname == tmpTreeNode.Text)
+                        if (aTaktElem.Rufname == tmpTreeNode.Text)
                         {
                             if (aTaktElem.Lagekarte != 0)
                             {
-                                MessageBox.Show("Element bereits auf Lagekarte " + aTaktElem.Lagekarte + " vorhanden", "sceptros", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                MessageBox.Show("Element bereits auf Lagekarte " + aTaktElem.Lagekarte + " vorhanden", MiroZaConstants.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                             else
                             {
