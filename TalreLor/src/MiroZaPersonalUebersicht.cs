@@ -107,15 +107,15 @@ namespace TalreLor
                 
                 foreach (ListViewItem item in listViewPersonalUebersicht.SelectedItems)
                 {
-                    foreach (KeyValuePair<string, MiroZaTaktischesElement> a in dictionary)
+                    foreach (KeyValuePair<string, MiroZaTaktischesElement> kvp in dictionary)
                     {
                         // The indentation must be removed before comparing with Rufname. The row's
                         // visible text stays trimmed afterwards.
                         item.Text = item.Text.TrimStart(' ');    
-                        if (a.Value.Rufname == item.Text)
+                        if (kvp.Value.Rufname == item.Text)
                         {
                             MiroZaTaktischesElement act_object;
-                            dictionary.TryGetValue(a.Key, out act_object);
+                            dictionary.TryGetValue(kvp.Key, out act_object);
                             ObjectDeleted(this, act_object);
                             // With duplicate Rufnamen, the first element in key order is reported.
                             // Nothing is removed from dictionary here; only ObjectDeleted is
@@ -138,13 +138,13 @@ namespace TalreLor
                 rufname = rufname.TrimStart(' ');
                 MiroZaTaktischesElement act_object = null;
 
-                foreach (KeyValuePair<string, MiroZaTaktischesElement> a in dictionary)
+                foreach (KeyValuePair<string, MiroZaTaktischesElement> kvp in dictionary)
                 {
                     // There is no break, so with duplicate Rufnamen the last element in key order
                     // is reported.
-                    if (a.Value.Rufname == rufname)
+                    if (kvp.Value.Rufname == rufname)
                     {
-                        act_object = a.Value;
+                        act_object = kvp.Value;
                     } 
                 }
 
@@ -214,13 +214,13 @@ namespace TalreLor
                 // A drop on empty space attaches to the selected node if it lies under "1 -
                 // Personal", otherwise to that root. The ":node" suffix sets these apart from a
                 // Rufname taken from a row.
-                if (selectedtreenode != null && selectedtreenode.StartsWith("1 - Personal"))
+                if (selectedtreenode != null && selectedtreenode.StartsWith(MiroZaConstants.mainNode1))
                 {
                     data.RufnameParent = selectedtreenode + ":node";
                 }
                 else
                 {
-                    data.RufnameParent = "1 - Personal" + ":node";
+                    data.RufnameParent = MiroZaConstants.mainNode1 + ":node";
                 }
             }
 
@@ -313,30 +313,30 @@ namespace TalreLor
                 listViewPersonalUebersicht.Items.Clear();
                 listViewPersonalUebersicht.BeginUpdate();
                 
-                foreach (KeyValuePair<string, MiroZaTaktischesElement> a in dictionary)
+                foreach (KeyValuePair<string, MiroZaTaktischesElement> kvp in dictionary)
                 {
                     // Layer 1 des taktischen Projekts beinhaltet nur Elemente der "Lagekarte"
                     // deshalb ist es nötig die Elemente des obersten Layers zu ignorieren
-                    if (!a.Key.StartsWith("2 - Lagekarte"))
+                    if (!kvp.Key.StartsWith(MiroZaConstants.mainNode2))
                     {
                         // Every key that reaches this point must contain a backslash. Without one,
                         // lastChar is -1 and Remove throws.
-                        int lastChar = a.Key.LastIndexOf("\\");
+                        int lastChar = kvp.Key.LastIndexOf("\\");
 
                         // path is the parent path: for "1 - Personal\Zug\Gruppe" it is "1 -
                         // Personal\Zug".
-                        string path = a.Key.Remove(lastChar);
+                        string path = kvp.Key.Remove(lastChar);
 
-                        MiroZaTaktischesElement act_object = a.Value;
+                        MiroZaTaktischesElement act_object = kvp.Value;
 
                         if (selectedtreenode != null)
                         {
                             if (showSubElem)
                             {
                                 // The node itself is excluded, and every descendant passes.
-                                if ((a.Value.Status.ToString() == Filter || Filter == "Alle") && a.Key.StartsWith(selectedtreenode + "\\"))
+                                if ((kvp.Value.Status.ToString() == Filter || Filter == "Alle") && kvp.Key.StartsWith(selectedtreenode + "\\"))
                                 {
-                                    path = a.Key.Replace(selectedtreenode, "");
+                                    path = kvp.Key.Replace(selectedtreenode, "");
                                     // Gives the depth below the node. With node "1 - Personal\A"
                                     // and key "1 - Personal\A\B\C", the remainder "\B\C" splits
                                     // into three parts; a direct child gives 2.
@@ -348,7 +348,7 @@ namespace TalreLor
                             {
                                 // Without sub-elements, only direct children of the node are
                                 // listed.
-                                if ((a.Value.Status.ToString() == Filter || Filter == "Alle") && path == selectedtreenode)
+                                if ((kvp.Value.Status.ToString() == Filter || Filter == "Alle") && path == selectedtreenode)
                                 {
                                     addItem(act_object);
                                 }
@@ -356,7 +356,7 @@ namespace TalreLor
                         }
                         else
                         {
-                            if (a.Value.Status.ToString() == Filter || Filter == "Alle")
+                            if (kvp.Value.Status.ToString() == Filter || Filter == "Alle")
                             {
                                 addItem(act_object);
                             }
@@ -425,7 +425,7 @@ namespace TalreLor
 
             if (actObject.Organisation != null)
             {
-                organisation = actObject.Organisation.ToString();
+                organisation = actObject.Organisation;
             }
             else
             {
@@ -456,7 +456,7 @@ namespace TalreLor
 
             if (actObject.Ort != null)
             {
-                ort = actObject.Ort.ToString();
+                ort = actObject.Ort;
             }
             else
             {
@@ -468,7 +468,7 @@ namespace TalreLor
 
             if (actObject.Erreichbarkeit != null)
             {
-                erreichbarkeit = actObject.Erreichbarkeit.ToString();
+                erreichbarkeit = actObject.Erreichbarkeit;
             }
             else
             {
@@ -557,7 +557,7 @@ namespace TalreLor
 
             if (actObject.Organisation != null)
             {
-                organisation = actObject.Organisation.ToString();
+                organisation = actObject.Organisation;
             }
             else
             {
@@ -588,7 +588,7 @@ namespace TalreLor
 
             if (actObject.Ort != null)
             {
-                ort = actObject.Ort.ToString();
+                ort = actObject.Ort;
             }
             else
             {
@@ -600,7 +600,7 @@ namespace TalreLor
 
             if (actObject.Erreichbarkeit != null)
             {
-                erreichbarkeit = actObject.Erreichbarkeit.ToString();
+                erreichbarkeit = actObject.Erreichbarkeit;
             }
             else
             {

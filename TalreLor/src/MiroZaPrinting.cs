@@ -99,7 +99,7 @@ namespace TalreLor
 
         public MiroZaPrinting ()
 		{
-			IntializeComponent();
+			InitializeComponent();
 		}
 
 		public static void Print (string Filename,ArrayList Project, MiroZaStaerke staerke, int agt)
@@ -136,7 +136,7 @@ namespace TalreLor
 				}
 				catch(Exception e)
 				{
-					MessageBox.Show("Fehler bei der Druckvorschau: " + e.Message, "sceptros",
+					MessageBox.Show("Fehler bei der Druckvorschau: " + e.Message, MiroZaConstants.ApplicationName,
 						MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				} 
 			}
@@ -337,26 +337,26 @@ namespace TalreLor
 			layoutRect.Height = layoutRect.Height - theSubTitleFont.Height - 60;
 			// Centring: half the page width minus half the measured text width. For a page 780
 			// wide and a title 300 wide, X = 390 - 150 = 240.
-			p1.X = (int)(layoutRect.Width / 2);
+			p1.X = layoutRect.Width / 2;
 			p1.X = p1.X - (int)(g.MeasureString(text1,theTitleFont).Width / 2);
 			g.DrawString(text1,theTitleFont,theBrush,p1);
 			p1.Y = p1.Y + theTitleFont.Height + 30;
 			layoutRect.Height = layoutRect.Height - theTitleFont.Height - 30;
-			p1.X = (int)(layoutRect.Width / 2);
+			p1.X = layoutRect.Width / 2;
 			p1.X = p1.X - (int)(g.MeasureString(text2,theTextFont).Width / 2);
 			g.DrawString(text2,theTextFont,theBrush,p1);
 			p1.Y = p1.Y + theTextFont.Height + 10;
 			layoutRect.Height = layoutRect.Height - theTextFont.Height - 10;
-			p1.X = (int)(layoutRect.Width / 2);
+			p1.X = layoutRect.Width / 2;
 			p1.X = p1.X - (int)(g.MeasureString(text3 + " bis " + text4,theTextFont).Width / 2);
 			g.DrawString(text3 + " bis " + text4,theTextFont,theBrush,p1);
-			p1.X = (int)(layoutRect.Width / 2);
+			p1.X = layoutRect.Width / 2;
 			p1.Y = p1.Y + theTextFont.Height + 10;
 			layoutRect.Height = layoutRect.Height - theTextFont.Height - 10;
-			p1.X = (int)(layoutRect.Width / 2);
+			p1.X = layoutRect.Width / 2;
 			p1.X = p1.X - (int)(g.MeasureString("Verfasser: " + text7,theTextFont).Width / 2);
 			g.DrawString("Verfasser: " + text7,theTextFont,theBrush,p1);
-			p1.X = (int)(layoutRect.Width / 2);
+			p1.X = layoutRect.Width / 2;
 			p1.Y = p1.Y + theTextFont.Height + 40;
 			layoutRect.Height = layoutRect.Height - theTextFont.Height - 40;
 			if(eData.Bild != null)
@@ -383,8 +383,8 @@ namespace TalreLor
 			}
 			// The space reserved for the picture is half the page width, whatever size the picture
 			// is drawn at, and also when there is no picture.
-			p1.Y = p1.Y + (int)(layoutRect.Width / 2) + 40;
-			layoutRect.Height = layoutRect.Height - (int)(layoutRect.Width / 2) - 40;
+			p1.Y = p1.Y + layoutRect.Width / 2 + 40;
+			layoutRect.Height = layoutRect.Height - layoutRect.Width / 2 - 40;
 			p1.X = pStart.X + 20;
 			if (text5 != "")
 			{
@@ -592,7 +592,7 @@ namespace TalreLor
 				// Only keys in the personnel branch are printed, and only elements that are not
 				// marked unavailable. The number of backslash-separated key segments, minus two,
 				// sets the indentation of the row.
-				if (((kvp.Key).StartsWith("1 - Personal")) && ((kvp.Value.Status != MiroZaEnumStatus.nicht_verfuegbar))
+				if (((kvp.Key).StartsWith(MiroZaConstants.mainNode1)) && ((kvp.Value.Status != MiroZaEnumStatus.nicht_verfuegbar))
 				    && (printedObjects.Contains(kvp.Key) == false))
 				{
 					text1 = kvp.Value.Rufname;
@@ -716,7 +716,7 @@ namespace TalreLor
 
 		private bool printEtbEntry()
 		{
-			int int1;
+			int cutLength;
 			w1 = 120;
 			w2 = layoutRect.Width - w1 - 10;
 			h1 = (int)(g.MeasureString(text4,theFont,w2,strFormat)).Height + 4;
@@ -728,12 +728,12 @@ namespace TalreLor
 			// never fit, and every page would end without printing it.
 			while (hg > maxHeightPage - 75)
 			{
-				int1 = text4.Length / 10;
-				text4 = text4.Substring(0,text4.Length - int1);
-				int1 = text5.Length / 5;
-				text5 = text5.Substring(0,text5.Length - int1);
-				int1 = text6.Length / 5;
-				text6 = text6.Substring(0,text6.Length - int1);
+				cutLength = text4.Length / 10;
+				text4 = text4.Substring(0,text4.Length - cutLength);
+				cutLength = text5.Length / 5;
+				text5 = text5.Substring(0,text5.Length - cutLength);
+				cutLength = text6.Length / 5;
+				text6 = text6.Substring(0,text6.Length - cutLength);
 				h1 = (int)(g.MeasureString(text4,theFont,w2,strFormat)).Height + 4;
 				h2 = (int)(g.MeasureString(text5,theFont,w2,strFormat)).Height + 4;
 				h3 = (int)(g.MeasureString(text6,theFont,w2,strFormat)).Height + 4;
@@ -749,7 +749,7 @@ namespace TalreLor
 			{
 				text6 = "Anhang:";
 			}
-			p2 = p3 = p4 = p4 = p5 = p6 = p7 = p1;
+			p2 = p3 = p4 = p5 = p6 = p7 = p1;
 			w1 = 120;
 			w2 = layoutRect.Width - w1 - 10;
 			h1 = (int)(g.MeasureString(text4,theFont,w2,strFormat)).Height + 4;
@@ -830,7 +830,7 @@ namespace TalreLor
 			{
 				text5 = text5.Substring(0,2000);
 			}
-			p2 = p3 = p4 = p4 = p5 = p6 = p7 = p1;
+			p2 = p3 = p4 = p5 = p6 = p7 = p1;
 			w1 = 120;
 			w2 = layoutRect.Width - w1 - 10;
 			h1 = (int)(g.MeasureString(text4,theFont,w2,strFormat)).Height + 4;
@@ -894,25 +894,25 @@ namespace TalreLor
 
 		private bool printAuftrEntry()
 		{
-			int int1;
-			p2 = p3 = p4 = p4 = p5 = p6 = p7 = p1;
+			int hEmpf;
+			p2 = p3 = p4 = p5 = p6 = p7 = p1;
 			w1 = 60;
 			w2 = layoutRect.Width - w1 - 10;
 			h1 = (int)(g.MeasureString(text2,theFont,w2,strFormat)).Height;
 			h1 = h1 + (int)(g.MeasureString(text4,theFont,w2,strFormat)).Height + 6;
 			h2 = (int)(g.MeasureString(text5,theFont,w2,strFormat)).Height + 4;
-			int1 = (int)(g.MeasureString(text8,theFont,w2,strFormat)).Height + 4;
+			hEmpf = (int)(g.MeasureString(text8,theFont,w2,strFormat)).Height + 4;
 			// The content column is 250 narrower, since the recipients take that width. The bottom
 			// row takes the greater height of the two.
 			h3 = (int)(g.MeasureString(text9,theFont,w2 - 250 - 4,strFormat)).Height + 4;
 			// Shortens the taller of content and recipients by a tenth per pass until the order
 			// fits on an empty page, less 75, as printEtbEntry does. Else it would never fit.
-			while (h1 + h2 + Math.Max(int1, h3) > maxHeightPage - 75)
+			while (h1 + h2 + Math.Max(hEmpf, h3) > maxHeightPage - 75)
 			{
-				if (int1 > h3)
+				if (hEmpf > h3)
 				{
 					text8 = text8.Substring(0,text8.Length - text8.Length / 10);
-					int1 = (int)(g.MeasureString(text8,theFont,w2,strFormat)).Height + 4;
+					hEmpf = (int)(g.MeasureString(text8,theFont,w2,strFormat)).Height + 4;
 				}
 				else
 				{
@@ -920,9 +920,9 @@ namespace TalreLor
 					h3 = (int)(g.MeasureString(text9,theFont,w2 - 250 - 4,strFormat)).Height + 4;
 				}
 			}
-			if (int1 > h3)
+			if (hEmpf > h3)
 			{
-				h3 = int1;
+				h3 = hEmpf;
 			}
 			wg = w1 + w2;
 			hg = h1 + h2 + h3;
@@ -990,10 +990,10 @@ namespace TalreLor
 
 		private bool printPersEntry()
 		{
-			int int1;
-			int int2;
-			int int3;
-			p2 = p3 = p4 = p4 = p5 = p6 = p7 = p1;
+			int nameWidth;
+			int staerkeX;
+			int nameEnd;
+			p2 = p3 = p4 = p5 = p6 = p7 = p1;
 				
 			// A row is one font line high. It is refused only when even a single line no longer
 			// fits.
@@ -1002,25 +1002,25 @@ namespace TalreLor
 				return false;
 			}
 			p2.Y = p3.Y = p4.Y = p5.Y = p6.Y = p7.Y = p1.Y + 2;
-			int1 = (int)(g.MeasureString(text1,theFont).Width);
-			int3 = int1 + p1.X + 10 * indent + theFont.Height;
-			int2 = p1.X + (int)(layoutRect.Width / 12) * 5;
+			nameWidth = (int)(g.MeasureString(text1,theFont).Width);
+			nameEnd = nameWidth + p1.X + 10 * indent + theFont.Height;
+			staerkeX = p1.X + (layoutRect.Width / 12) * 5;
 			// A name that would run into the strength column at 5/12 of the width is marked with
 			// "../" in front. Its start is then set so that it ends just before that column.
-			if (int3 > int2)
+			if (nameEnd > staerkeX)
 			{
 				text1 = text1.Insert(0,"../");
-				p2.X = p1.X + (int)(layoutRect.Width / 12) * 5 - int1 - 10 - theFont.Height;
+				p2.X = p1.X + (layoutRect.Width / 12) * 5 - nameWidth - 10 - theFont.Height;
 			}
 			else
 			{
 				p2.X = p1.X + 10 * indent + theFont.Height;
 			}
-			p3.X = p1.X + (int)(layoutRect.Width / 12) * 5;
-			p4.X = p1.X + (int)(layoutRect.Width / 12) * 6;
-			p5.X = p1.X + (int)(layoutRect.Width / 12) * 7;
-			p6.X = p1.X + (int)(layoutRect.Width / 12) * 8;
-			p7.X = p1.X + (int)(layoutRect.Width / 12) * 10;
+			p3.X = p1.X + (layoutRect.Width / 12) * 5;
+			p4.X = p1.X + (layoutRect.Width / 12) * 6;
+			p5.X = p1.X + (layoutRect.Width / 12) * 7;
+			p6.X = p1.X + (layoutRect.Width / 12) * 8;
+			p7.X = p1.X + (layoutRect.Width / 12) * 10;
 			tmpP1 = new Point(p1.X + 3,p2.Y - 2);
 			tmpP2 = new Point(p1.X + 3,p2.Y + 2 + theFont.Height);
 			tmpP3 = new Point(p1.X + 3,p2.Y + theFont.Height / 2);
@@ -1125,9 +1125,9 @@ namespace TalreLor
 			if(e.PageSettings.Landscape == true)
 			{
 				pStart = new Point (30,30);
-				int int1 = layoutRect.Width;
+				int width = layoutRect.Width;
 				layoutRect.Width = layoutRect.Height;
-				layoutRect.Height = int1;
+				layoutRect.Height = width;
 			}
 			else
 			{
@@ -1143,30 +1143,30 @@ namespace TalreLor
 		{
 			ArrayList TES = new ArrayList();
 			projectmap = new ArrayList();
-			foreach (object type in projectobjects)
+			foreach (object projectobject in projectobjects)
 			{
 				// Project parts are found by exact runtime type. The first plain ArrayList holds
 				// the map objects. projectpersonal must be present, or the loop further down
 				// fails.
-				if (type.GetType() == typeof(System.Collections.Generic.SortedDictionary <string, MiroZaTaktischesElement>))
+				if (projectobject.GetType() == typeof(System.Collections.Generic.SortedDictionary <string, MiroZaTaktischesElement>))
 				{
-					projectpersonal = (System.Collections.Generic.SortedDictionary <string, MiroZaTaktischesElement>)type;
+					projectpersonal = (System.Collections.Generic.SortedDictionary <string, MiroZaTaktischesElement>)projectobject;
 				}
-				if (type.GetType() == typeof(ArrayList))
+				if (projectobject.GetType() == typeof(ArrayList))
 				{
-					TES = (ArrayList)type;
+					TES = (ArrayList)projectobject;
 				}
-				if (type.GetType() == typeof(Dictionary<int,MiroZaEtbEintrag>))
+				if (projectobject.GetType() == typeof(Dictionary<int,MiroZaEtbEintrag>))
 				{
-					projectetb = (Dictionary<int,MiroZaEtbEintrag>)type;
+					projectetb = (Dictionary<int,MiroZaEtbEintrag>)projectobject;
 				}
-				if (type.GetType() == typeof(Dictionary<int,MiroZaAuftrag>))
+				if (projectobject.GetType() == typeof(Dictionary<int,MiroZaAuftrag>))
 				{
-					projectAuftr = (Dictionary<int,MiroZaAuftrag>)type;
+					projectAuftr = (Dictionary<int,MiroZaAuftrag>)projectobject;
 				}
-				if (type.GetType() == typeof(MiroZaEinsatzdaten))
+				if (projectobject.GetType() == typeof(MiroZaEinsatzdaten))
 				{
-					eData = (MiroZaEinsatzdaten)type;
+					eData = (MiroZaEinsatzdaten)projectobject;
 				}
 			}
 			foreach (object map in TES)
@@ -1184,7 +1184,7 @@ namespace TalreLor
 			}
 		}
 
-		private void IntializeComponent()
+		private void InitializeComponent()
 		{
 			printPreviewDialogMain = new System.Windows.Forms. PrintPreviewDialog();
 			printDialogMain = new System.Windows.Forms. PrintDialog();
@@ -1213,7 +1213,7 @@ namespace TalreLor
 				p1 = pStart;
 				p1.Y = p1.Y + 10;
 				g.DrawString(organisation,fNameFont,theBrush,p1);
-				p1.X = (int)(layoutRect.Width / 2);
+				p1.X = layoutRect.Width / 2;
 				// The unit name is raised by the difference between the two font heights. This
 				// lines its bottom up with that of the organisation name.
 				p1.Y = p1.Y + fNameFont.Height - bNameFont.Height;
@@ -1243,33 +1243,33 @@ namespace TalreLor
 		{
 			if (bottomLine == true)
 			{
-				string txt1 = "Seite  " + actPage.ToString();
-				string txt2 = DateTime.Now.ToShortDateString() + " , " + DateTime.Now.ToShortTimeString() + " - ";
-				string txt3 = "sceptros";
-				string txt4;
+				string pageText = "Seite  " + actPage.ToString();
+				string dateText = DateTime.Now.ToShortDateString() + " , " + DateTime.Now.ToShortTimeString() + " - ";
+				string appText = MiroZaConstants.ApplicationName;
+				string fileText;
 				if (filename != null)
 				{
-					txt4 = " - " + filename;
+					fileText = " - " + filename;
 				}
 				else
 				{
-					txt4 = " - Unbenannt";
+					fileText = " - Unbenannt";
 				}
 				tmpP1 = bottomPoint;
 				tmpP1.Y = tmpP1.Y - 2;
 				tmpP2 = tmpP1;
 				tmpP2.X = tmpP2.X + layoutRect.Width;
 				g.DrawLine(thePenBorderMedium,tmpP1,tmpP2);
-				bottomString = txt3;
+				bottomString = appText;
 				if (showFilename == true)
 				{
-					bottomString = bottomString + txt4;
+					bottomString = bottomString + fileText;
 				}
 				g.DrawString(bottomString,bottomFont,theBrush,bottomPoint);
-				bottomString = txt1;
+				bottomString = pageText;
 				if (showDate == true)
 				{
-					bottomString = bottomString.Insert(0,txt2);
+					bottomString = bottomString.Insert(0,dateText);
 				}
 				tmpP1 = bottomPoint;
 				// Right-aligned: the start is moved to the right by the width left over after the
