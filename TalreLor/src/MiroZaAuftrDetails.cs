@@ -96,7 +96,6 @@ namespace TalreLor {
                 }
                 if (c is DateTimePicker) ((DateTimePicker)c).Enabled = !locked;
                 if (c is Button) ((Button)c).Enabled = !locked;
-                if (c is Button) ((Button)c).Enabled = !locked;
                 if (c is ListView) ((ListView)c).Enabled = !locked;
                 
                 if (c.Controls.Count > 0) lockform(c.Controls, locked);

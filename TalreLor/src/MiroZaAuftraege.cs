@@ -199,16 +199,16 @@ namespace TalreLor
             // Deselecting fires this event with no selected items, which clears the details.
             if (dictionary.Count != 0 && lVAuftraege.SelectedItems.Count != 0)
             {
-                MiroZaAuftrag FSASO = new MiroZaAuftrag();
+                MiroZaAuftrag auftrag = new MiroZaAuftrag();
                 // Throws FormatException if the row text is not a number; addItem writes the key
                 // there.
                 int nummer = Int32.Parse(lVAuftraege.SelectedItems[0].Text);
-                actIndex = actIndex = lVAuftraege.SelectedItems[0].Index;
+                actIndex = lVAuftraege.SelectedItems[0].Index;
                 // If the row no longer has an entry, the details are left unchanged.
-                if (dictionary.TryGetValue(nummer, out FSASO))
+                if (dictionary.TryGetValue(nummer, out auftrag))
                 {
                     miroZaAuftrDetails1.Nummer = nummer;
-                    miroZaAuftrDetails1.Auftrag = FSASO;
+                    miroZaAuftrDetails1.Auftrag = auftrag;
                 }
             }
             else
@@ -420,9 +420,9 @@ namespace TalreLor
                 Rectangle rectNow = new Rectangle(0, 0, 23, 24);
                 // The gradient spans 32 px but only 24 px are filled. The fill therefore stops
                 // 24/32 = 75 % of the way from white to orange.
-                using (LinearGradientBrush LGgray = new LinearGradientBrush(rectTotal, Color.White, Color.Orange, 90))
+                using (LinearGradientBrush LGorange = new LinearGradientBrush(rectTotal, Color.White, Color.Orange, 90))
                 {
-                    g.FillRectangle(LGgray, rectNow);
+                    g.FillRectangle(LGorange, rectNow);
                 }
                 using (Pen pen = new Pen(Brushes.Black))
                 {
@@ -515,7 +515,7 @@ namespace TalreLor
             string eingang = actObject.Value.Eingang.ToString();
             string inhalt = actObject.Value.Inhalt;
             string status = actObject.Value.Status.ToString();
-            string uebermittlung = actObject.Value.Ueberm.ToString(); ;
+            string uebermittlung = actObject.Value.Ueberm.ToString();
             string absender = actObject.Value.Absender;
             string verfasser = actObject.Value.Verfasser;
 

@@ -119,8 +119,8 @@ namespace TalreLor
 					myPen.Dispose();
 					SolidBrush myBrush = new SolidBrush(Color.Blue);
 					g.FillRectangle(myBrush, 
-						(int) this.thePoint.X,
-						(int) this.thePoint.Y,
+						this.thePoint.X,
+						this.thePoint.Y,
 						5,
 						5);
 					myBrush.Dispose();
@@ -174,8 +174,8 @@ namespace TalreLor
 			// The size comes from theImage, which after a resize is the resized bitmap rather than
 			// the source.
 			retVal.Size = this.theImage.Size;							//größe
-			retVal.Height = (int) ((float)retVal.Height * this.imgsize);
-			retVal.Width = (int) ((float)retVal.Width * this.imgsize);
+			retVal.Height = (int) (retVal.Height * this.imgsize);
+			retVal.Width = (int) (retVal.Width * this.imgsize);
 			retVal.Location = this.thePoint;
 
 			return retVal;

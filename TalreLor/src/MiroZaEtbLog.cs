@@ -77,8 +77,7 @@ namespace TalreLor
             String anhng = actObject.Value.Anhang;
             String parent = actObject.Value.Parent.ToString();
             
-            MiroZaEnumEtbEntryType eTyp = actObject.Value.Art;
-            switch (eTyp)
+            switch (actObject.Value.Art)
             {
                 case MiroZaEnumEtbEntryType.automatisch:
                     imgIdx = lVEtbLog.SmallImageList.Images.IndexOfKey("auto");
@@ -141,7 +140,7 @@ namespace TalreLor
 			// lTitel
 			// 
 			lTitel.AutoSize = true;
-			lTitel.Font = new System.Drawing.Font("Microsoft Sans Serif", (float) (8.25F), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+			lTitel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
 			lTitel.Location = new System.Drawing.Point(4, 3);
 			lTitel.Name = "lTitel";
 			lTitel.Size = new System.Drawing.Size(65, 13);

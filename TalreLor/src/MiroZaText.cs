@@ -201,8 +201,8 @@ namespace TalreLor
 					myPen.Dispose();
 					SolidBrush myBrush = new SolidBrush(Color.Blue);
 					g.FillRectangle(myBrush, 
-						(int) this.thePoint.X,
-						(int) this.thePoint.Y,
+						this.thePoint.X,
+						this.thePoint.Y,
 						5,
 						5);
 					myBrush.Dispose();
@@ -290,8 +290,8 @@ namespace TalreLor
       retVal.Width = (int) sF.Width;
 			// Scaling is applied after truncation: a 52x16 text at factor 1.5 gives a 78x24
 			// rectangle.
-			retVal.Height = (int) ((float)retVal.Height * this.imgsize);
-			retVal.Width = (int) ((float)retVal.Width * this.imgsize);
+			retVal.Height = (int) (retVal.Height * this.imgsize);
+			retVal.Width = (int) (retVal.Width * this.imgsize);
 
 			return retVal;
 		}

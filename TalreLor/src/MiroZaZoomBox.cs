@@ -61,7 +61,7 @@ namespace TalreLor
 
         private void zoomChanged()
         {
-            float newZoomFactor;
+            float newZoomPercent;
             string text = Text;
 
             text = text.Replace("%", "");
@@ -72,21 +72,21 @@ namespace TalreLor
             }
 
             // Text that is not a number is ignored: zoom, text and event all stay unchanged.
-            if (float.TryParse(text, out newZoomFactor))
+            if (float.TryParse(text, out newZoomPercent))
             {
                 // Clamps the input. "750%" becomes 500, which is 5.0. "-20" becomes 1, which is
                 // 0.01, not 0/Auto.
-                if (newZoomFactor > 500)
+                if (newZoomPercent > 500)
                 {
-                    newZoomFactor = 500;
+                    newZoomPercent = 500;
                 }
-                else if (newZoomFactor < 0)
+                else if (newZoomPercent < 0)
                 {
-                    newZoomFactor = 1;
+                    newZoomPercent = 1;
                 }
 
                 // Percent to factor: "125" gives 1.25.
-                zoom = newZoomFactor / 100;
+                zoom = newZoomPercent / 100;
                 formatZoomBoxText();
 
                 if (ZoomChanged != null)
@@ -101,8 +101,8 @@ namespace TalreLor
             if (zoom != 0)
             {
                 // The cast truncates. Typed "33.3" keeps zoom 0.333 but displays "33%".
-                int zoomFactor = (int)(zoom * 100);
-                Text = zoomFactor.ToString() + "%";
+                int zoomPercent = (int)(zoom * 100);
+                Text = zoomPercent.ToString() + "%";
             }
             else
             {
