@@ -37,7 +37,7 @@ namespace MiroZaPro
 
             this.Text = mainProject.setTitle();
 
-            FormClosing += new FormClosingEventHandler(TestForm_FormClosing);
+            FormClosing += new FormClosingEventHandler(MainForm_FormClosing);
 
             MiroZaSplashScreen.SetStatus("Bibliothek laden");
             miroZaLibraryInterface1.OpenLibrary(Application.StartupPath + "\\Resources\\sceptros.fsl");
@@ -96,7 +96,7 @@ namespace MiroZaPro
             // Menustrip                       |
             //+++++++++++++++++++++++++++++++++|
 
-            helpProvider1.HelpNamespace =  Application.StartupPath.ToString() + "\\Resources\\sceptrosHelp.chm";
+            helpProvider1.HelpNamespace =  Application.StartupPath + "\\Resources\\sceptrosHelp.chm";
 
             // Done after setOptions so the project starts with the stored check states.
             mainProject.AutoSave = AutoSavetoolStripMenuItem.Checked;
@@ -159,7 +159,7 @@ namespace MiroZaPro
         /// A false result from showMessageSpeichern cancels closing. Options are written in both
         /// cases.
         /// </summary>
-        void TestForm_FormClosing(object sender, FormClosingEventArgs e)
+        void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (!mainProject.showMessageSpeichern())
             {
@@ -174,20 +174,20 @@ namespace MiroZaPro
         /// </summary>
         void mainProject_MainProjectChanged(object sender, string NameFileOpened)
         {
-            int anzahlOrgei;
+            int agt;
             if (NameFileOpened == "")
             {
                 #region Statuszeile Daten eintragen
-                string tmp = mainProject.getStaerke(out anzahlOrgei).ToString();
-                miroZaStatusLabelMain.setState(tmp, anzahlOrgei.ToString());
+                string staerke = mainProject.getStaerke(out agt).ToString();
+                miroZaStatusLabelMain.setState(staerke, agt.ToString());
                 #endregion
             }
             else
             {
                 FileInfo fi = new FileInfo(NameFileOpened);
                 #region Statuszeile Daten eintragen
-                string tmp = mainProject.getStaerke(out anzahlOrgei).ToString();
-                miroZaStatusLabelMain.setState(tmp, anzahlOrgei.ToString(), fi.LastWriteTime);
+                string staerke = mainProject.getStaerke(out agt).ToString();
+                miroZaStatusLabelMain.setState(staerke, agt.ToString(), fi.LastWriteTime);
                 #endregion
 
             }
@@ -256,13 +256,11 @@ namespace MiroZaPro
             // type.
             if (addedEntry.GetType() == typeof(MiroZaEtbEintrag))
             {
-                MiroZaEtbEintrag EtbEntry = (MiroZaEtbEintrag)addedEntry;
-                mainProject.AddEtbEntry(EtbEntry);
+                mainProject.AddEtbEntry((MiroZaEtbEintrag)addedEntry);
             }
             else if (addedEntry.GetType() == typeof(MiroZaNotiz))
             {
-                MiroZaNotiz Notice = (MiroZaNotiz)addedEntry;
-                mainProject.AddNotice(Notice);
+                mainProject.AddNotice((MiroZaNotiz)addedEntry);
             }
         }
 
@@ -422,17 +420,17 @@ namespace MiroZaPro
             // nothing is added to the recent list.
             if (mainProject.ProjectName != null)
             {
-                System.Collections.ArrayList TmpSL = Properties.Settings.Default.LastProjectU;
+                System.Collections.ArrayList lastProjects = Properties.Settings.Default.LastProjectU;
                 // Keeps the four newest projects, newest first: a fifth name is inserted at index
                 // 0 and index 4 is dropped. A name already in the list keeps its place.
-                if (!TmpSL.Contains(mainProject.ProjectName))
+                if (!lastProjects.Contains(mainProject.ProjectName))
                 {
-                    TmpSL.Insert(0, mainProject.ProjectName);
-                    if (TmpSL.Count > 4)
+                    lastProjects.Insert(0, mainProject.ProjectName);
+                    if (lastProjects.Count > 4)
                     {
-                        TmpSL.RemoveAt(4);
+                        lastProjects.RemoveAt(4);
                     }
-                    Properties.Settings.Default.LastProjectU = TmpSL;
+                    Properties.Settings.Default.LastProjectU = lastProjects;
 
                 }
             }
@@ -449,15 +447,15 @@ namespace MiroZaPro
 
             if (mainProject.ProjectName != null)
             {
-                System.Collections.ArrayList TmpSL = Properties.Settings.Default.LastProjectU;
-                if (!TmpSL.Contains(mainProject.ProjectName))
+                System.Collections.ArrayList lastProjects = Properties.Settings.Default.LastProjectU;
+                if (!lastProjects.Contains(mainProject.ProjectName))
                 {
-                    TmpSL.Insert(0, mainProject.ProjectName);
-                    if (TmpSL.Count > 4)
+                    lastProjects.Insert(0, mainProject.ProjectName);
+                    if (lastProjects.Count > 4)
                     {
-                        TmpSL.RemoveAt(4);
+                        lastProjects.RemoveAt(4);
                     }
-                    Properties.Settings.Default.LastProjectU = TmpSL;
+                    Properties.Settings.Default.LastProjectU = lastProjects;
                 }
             }
 
@@ -504,7 +502,7 @@ namespace MiroZaPro
             // save is cancelled or fails, nothing is imported.
             if (mainProject.ProjectName == null)
             {
-                MessageBox.Show("Projekt speichern erforderlich!", "sceptros", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Projekt speichern erforderlich!", MiroZaConstants.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 if (!mainProject.Save())
                 {
                     return;
@@ -558,16 +556,16 @@ namespace MiroZaPro
 
         private void tSMIPrint_Click(object sender, System.EventArgs e)
         {
-            int numOfEinh;
-            MiroZaStaerke tisch = mainProject.getStaerke(out numOfEinh);
-            MiroZaPrinting.Print(mainProject.ProjectName, mainProject.ProjectObjects, tisch, numOfEinh);
+            int agt;
+            MiroZaStaerke staerke = mainProject.getStaerke(out agt);
+            MiroZaPrinting.Print(mainProject.ProjectName, mainProject.ProjectObjects, staerke, agt);
         }
 
         private void tSMIPrinPreview_Click(object sender, System.EventArgs e)
         {
-            int numOfEinh;
-            MiroZaStaerke tisch = mainProject.getStaerke(out numOfEinh);
-            MiroZaPrinting.PrintPreview(mainProject.ProjectName, mainProject.ProjectObjects, tisch, numOfEinh);
+            int agt;
+            MiroZaStaerke staerke = mainProject.getStaerke(out agt);
+            MiroZaPrinting.PrintPreview(mainProject.ProjectName, mainProject.ProjectObjects, staerke, agt);
         }
 
         private void beendenToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -583,7 +581,7 @@ namespace MiroZaPro
 
         private void hilfeToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            System.Windows.Forms.Help.ShowHelp(this, helpProvider1.HelpNamespace.ToString(), HelpNavigator.TableOfContents);
+            System.Windows.Forms.Help.ShowHelp(this, helpProvider1.HelpNamespace, HelpNavigator.TableOfContents);
         }
 
         private void autoETBEinträgeToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -596,8 +594,8 @@ namespace MiroZaPro
 
         private void einsatzdatenTSMI_Click(object sender, System.EventArgs e)
         {
-            MiroZaEinsDatenForm tmp = new MiroZaEinsDatenForm(mainProject.Einsatzdaten);
-            if (tmp.ShowDialog() == DialogResult.OK)
+            MiroZaEinsDatenForm einsDatenForm = new MiroZaEinsDatenForm(mainProject.Einsatzdaten);
+            if (einsDatenForm.ShowDialog() == DialogResult.OK)
             {
                 mainProject.EinsDataChanged();
             }
@@ -718,23 +716,23 @@ namespace MiroZaPro
             miroZaFileSysInterface1.FolderPath = Properties.Settings.Default.LibsPathU;
 
             //Letzte Projekte
-            System.Collections.ArrayList TmpSL = Properties.Settings.Default.LastProjectU;
-            bool tmpbool = false;
+            System.Collections.ArrayList lastProjects = Properties.Settings.Default.LastProjectU;
+            bool anyProjectExists = false;
             // Projects whose file no longer exists are left out of the menu but stay in the
             // settings list. The menu is disabled when none of them exist.
-            if (TmpSL.Count != 0)
+            if (lastProjects.Count != 0)
             {
                 lastProjtoolStripMenuItem.DropDownItems.Clear();
-                foreach (string tmpstring in TmpSL)
+                foreach (string projectFile in lastProjects)
                 {
-                    FileInfo tmpFI = new FileInfo(tmpstring);
-                    if (tmpFI.Exists)
+                    FileInfo projectFileInfo = new FileInfo(projectFile);
+                    if (projectFileInfo.Exists)
                     {
-                        lastProjtoolStripMenuItem.DropDownItems.Add(tmpstring);
-                        tmpbool = true;
+                        lastProjtoolStripMenuItem.DropDownItems.Add(projectFile);
+                        anyProjectExists = true;
                     }
                 }
-                if (!tmpbool)
+                if (!anyProjectExists)
                 {
                     lastProjtoolStripMenuItem.Enabled = false;
                 }

@@ -143,12 +143,9 @@ namespace MiroZaPro
 			// Cleared first so a refresh after a reset does not append to the old entries.
 			lVStatus.Items.Clear();
 
-			String[] paths = new String[Properties.Settings.Default.UserStatesU.Count]; 
-			Properties.Settings.Default.UserStatesU.CopyTo(paths, 0);
-
-			foreach(String strOrdner in Properties.Settings.Default.UserStatesU) 
+			foreach(String userState in Properties.Settings.Default.UserStatesU) 
 			{
-				lVStatus.Items.Add(strOrdner);
+				lVStatus.Items.Add(userState);
 			}
 		}
 		/// <summary>
