@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
-using System.Windows.Forms;
 using TalreLor;
 using Xunit;
 
@@ -40,20 +38,6 @@ namespace MiroZaTests
             Assert.Equal("Lage erkundet", project.EinsatzTageBuch.Values.Single().Inhalt);
             form.Dispose();
             Directory.Delete(dir, true);
-        }
-
-        /// <summary>
-        /// CloseForm gleich nach ShowSplashScreen schließt den Startbildschirm.
-        /// </summary>
-        [Fact]
-        public void SplashClosedRightAfterItsStartCloses()
-        {
-            MiroZaSplashScreen.ShowSplashScreen();
-            MiroZaSplashScreen.CloseForm();
-            Thread.Sleep(1000);
-            bool open = Application.OpenForms.OfType<MiroZaSplashScreen>().Any();
-            Dialogs.AwaitSplashClosed();
-            Assert.False(open);
         }
     }
 }

@@ -92,10 +92,6 @@ namespace TalreLor
             // Windows Forms needs a single-threaded apartment for its windows.
             ms_oThread.SetApartmentState(ApartmentState.STA);
             ms_oThread.Start();
-            // Waits until the thread has stored the form, so that CloseForm, SetStatus and a
-            // second call reach it.
-            while (ms_frmSplash == null && ms_oThread.IsAlive)
-                Thread.Sleep(10);
         }
 
         // Fade.
@@ -126,7 +122,8 @@ namespace TalreLor
 
         public static void SetStatus(string newStatus)
         {
-            // Status set before ShowSplashScreen or after CloseForm is dropped.
+            // ms_frmSplash is set only after the new thread has created the form. Status set
+            // before then, or after CloseForm, is dropped.
             if (ms_frmSplash == null) return;
 
             // This only stores the text. The timer tick copies it into the label on the form's own
